@@ -12,15 +12,15 @@ namespace AldaRia
 		//Timer object
 		private static System.Windows.Forms.Timer Timer1 = new System.Windows.Forms.Timer();	
 		private static bool m_bTimerExp = false;
-		private static bool m_bStop = false;
+		private bool m_bStop = false;
 		private static bool m_bPause = false;
-		private static bool m_bInProgress = false;
+		private bool m_bInProgress = false;
 		private static bool m_bBackupComplete = false;
 		/// <summary>
 		/// Starts true, unlike the other flags, so that no clear is counted as pending before one
 		/// runs.
 		/// </summary>
-		private static bool m_bClearComplete = true;
+		private bool m_bClearComplete = true;
 		private static bool m_bSelectAll = false;
 		private static int  m_iClear = 0;
 

@@ -10,6 +10,320 @@ namespace AldaRia
 {
 	public partial class frmMain : System.Windows.Forms.Form
 	{
+		/// <summary>Bus addresses polled, 1 to NUM_ADDRESSES (22 is never polled).</summary>
+		private const int NUM_ADDRESSES = 31;
+		/// <summary>Channel records held by each mux.</summary>
+		private const int NUM_DEVICES = 512;
+		private const int DEVICE_RETRY_COUNT = 6;
+		/// <summary>Shortest model/serial reply that is read.</summary>
+		private const int GMSN_LENGTH = 39;
+
+		/// <summary>One channel record, less the channel number that leads it.</summary>
+		private struct DeviceInfo
+		{
+			public byte bytChannelStatus;
+			public byte bytDeviceID;
+			public byte bytTransIDHigh;
+			public byte bytTransIDMid;
+			public byte bytTransIDLo;
+			public byte bytProdTypeID;
+			public byte bytStatus1;
+			public byte bytStatus0;
+			public byte bytOldDevStatus1;
+			public byte bytOldDevStatus0;
+			public byte bytCiftHi;
+			public byte bytCiftLo;
+			public byte bytLowBattHi;
+			public byte bytLowBattLo;
+		}
+
+		private string m_strDeviceInput = "";
+		private string m_strSend = "";
+		private short m_bytCkSum;
+		private DeviceInfo m_stcDeviceInfo;
+		internal RegistryAccess.ConfigIni m_ConfigIni;
+		private AuditFile m_cAuditFile;
+		private string m_strPort = "";
+		private string m_strBaud = "";
+		private string m_strParity = "";
+		private string m_strDataBits = "";
+		private string m_strStopBits = "";
+		private string m_strWaitTime = "";
+		private int m_iWaitTime;
+		private int m_iTransIDLen;
+		private string m_strDirectory = "";
+		private string m_strBackupFileName = "";
+		private string m_strPrintFile = "RX900UT Print.txt";
+		private string m_strRestoreFileName = "";
+		private string m_strPartNum = "";
+		private int m_iAddress;
+		private int m_iFunction;
+		private int m_iBackupWizardState;
+		private int m_iWriteWizardState;
+		private int m_iClearWizardState;
+		private int m_iAddWizardState;
+		private PictureBox m_picTemp;
+
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.Button btnChkConn;
+		private System.Windows.Forms.Button btnCheckSingle;
+		private System.Windows.Forms.Label lblAddress;
+		private System.Windows.Forms.NumericUpDown nudAddress;
+		private System.Windows.Forms.Label lblChannel;
+		private System.Windows.Forms.NumericUpDown nudChannel;
+		private System.Windows.Forms.Button btnClearWindow;
+		private System.Windows.Forms.TextBox txtWaitTime;
+		private System.Windows.Forms.Label lblWait;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Button btnStop;
+		private System.Windows.Forms.MainMenu mainMenu1;
+		private System.Windows.Forms.MenuItem mnuFile;
+		private System.Windows.Forms.MenuItem mnuExit;
+		private System.Windows.Forms.MenuItem mnuSetup;
+		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem menuCom1;
+		private System.Windows.Forms.MenuItem menuCom2;
+		private System.Windows.Forms.MenuItem menuCom3;
+		private System.Windows.Forms.MenuItem menuCom4;
+		private System.Windows.Forms.MenuItem menuCom5;
+		private System.Windows.Forms.MenuItem menuCom6;
+		private System.Windows.Forms.MenuItem menuCom7;
+		private System.Windows.Forms.MenuItem menuCom8;
+		private System.Windows.Forms.MenuItem menuComSettings;
+		private System.Windows.Forms.MenuItem mnuActions;
+		private System.Windows.Forms.MenuItem mnuBackup;
+		private System.Windows.Forms.MenuItem mnuRestore;
+		private System.Windows.Forms.MenuItem mnuAdd;
+		private System.Windows.Forms.MenuItem mnuRemove;
+		private System.Windows.Forms.MenuItem mnuDiagnostices;
+		private System.Windows.Forms.MenuItem menuItem4;
+		private System.Windows.Forms.MenuItem menuReadAll;
+		private System.Windows.Forms.MenuItem menuItem5;
+		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem mnuSupportContactInfo;
+		private System.Windows.Forms.MenuItem mnuHelpOnTheWeb;
+		private System.Windows.Forms.MenuItem mnuAbout;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private System.Windows.Forms.TabControl tbcWriteWizard;
+		private System.Windows.Forms.TabPage tabSelectMux;
+		private System.Windows.Forms.Panel pnlRestoreProgress1;
+		private System.Windows.Forms.Label lblRestoreProgress1;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.ProgressBar pgbRestore1;
+		private System.Windows.Forms.ListView lsvRestoreMuxes;
+		private System.Windows.Forms.ColumnHeader columnHeader7;
+		private System.Windows.Forms.ColumnHeader columnHeader8;
+		private System.Windows.Forms.ColumnHeader columnHeader13;
+		private System.Windows.Forms.ColumnHeader columnHeader14;
+		private System.Windows.Forms.Button btnStop1;
+		private System.Windows.Forms.Button btnBack1;
+		private System.Windows.Forms.Label lblRestoreMessage1;
+		private System.Windows.Forms.Button btnNext;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Label lblRestoreStep1;
+		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button button2;
+		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.TabPage tabSelectFile;
+		private System.Windows.Forms.Label lblRestoreDevice1;
+		private System.Windows.Forms.Label label20;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label lblRestoreFile1;
+		private System.Windows.Forms.Label lblRestoreStep2;
+		private System.Windows.Forms.Label lblRestoreMessage2;
+		private System.Windows.Forms.Button btnSelectFile;
+		private System.Windows.Forms.Button btnNext2;
+		private System.Windows.Forms.Button btnCancel2;
+		private System.Windows.Forms.Button btnBack2;
+		private System.Windows.Forms.TabPage tabBackup;
+		private System.Windows.Forms.Label lblRestoreStep3;
+		private System.Windows.Forms.TabPage tabFinish;
+		private System.Windows.Forms.Button btnNext4;
+		private System.Windows.Forms.Button btnStop4;
+		private System.Windows.Forms.Label lblRestoreProgress3;
+		private System.Windows.Forms.Label lblRestoreProgress;
+		private System.Windows.Forms.ProgressBar pgbRestore3;
+		private System.Windows.Forms.Label lblRestoreStep4;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label lblDevice;
+		private System.Windows.Forms.Label lblRestoreFile2;
+		private System.Windows.Forms.Label lblRestoreMessage4;
+		private System.Windows.Forms.Button btnBack4;
+		private System.Windows.Forms.Button btnCancel4;
+		private System.Windows.Forms.Button btnBeginWriteAll;
+		private System.Windows.Forms.TabControl tbcClearWizard;
+		private System.Windows.Forms.TabPage tabClearSelectMux;
+		private System.Windows.Forms.Button btnClearNext1;
+		private System.Windows.Forms.ListView lsvClearMuxes;
+		private System.Windows.Forms.ColumnHeader columnHeader9;
+		private System.Windows.Forms.ColumnHeader columnHeader10;
+		private System.Windows.Forms.ColumnHeader columnHeader17;
+		private System.Windows.Forms.ColumnHeader columnHeader18;
+		private System.Windows.Forms.Panel pnlClearProgress1;
+		private System.Windows.Forms.Label lblClearProgress1;
+		private System.Windows.Forms.ProgressBar pgbClear1;
+		private System.Windows.Forms.Label lblClearProgressComplete1;
+		private System.Windows.Forms.Button btnClearBack1;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.Label lblClearMessage1;
+		private System.Windows.Forms.Button btnClearStopSearch;
+		private System.Windows.Forms.Button btnCancelClear1;
+		private System.Windows.Forms.TabPage tabClearBackup;
+		private System.Windows.Forms.Label lblClearStep1;
+		private System.Windows.Forms.TabPage tabClearDevices;
+		private System.Windows.Forms.Button btnClearSearch2;
+		private System.Windows.Forms.Button btnClearNext2;
+		private System.Windows.Forms.Label lblSelectedMux2;
+		private System.Windows.Forms.Label label13;
+		private System.Windows.Forms.Button btnClearStop2;
+		private System.Windows.Forms.Button btnCancelClear2;
+		private System.Windows.Forms.Button btnClearBack2;
+		private System.Windows.Forms.Button btnClearTransmitter1;
+		private System.Windows.Forms.Button btnClearChannel1;
+		private System.Windows.Forms.Label lblClearMessage2;
+		private System.Windows.Forms.Panel pnlClearProgress2;
+		private System.Windows.Forms.Label lblClearProgress2;
+		private System.Windows.Forms.ProgressBar pgbClear2;
+		private System.Windows.Forms.Label lblClearProgressComplete2;
+		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.ListView lsvTransmitters;
+		private System.Windows.Forms.ColumnHeader columnHeader1;
+		private System.Windows.Forms.ColumnHeader columnHeader2;
+		private System.Windows.Forms.ColumnHeader columnHeader4;
+		private System.Windows.Forms.TabControl tbcBackupWizard;
+		private System.Windows.Forms.TabPage tabBackupMuxes;
+		private System.Windows.Forms.Panel pnlBackup2;
+		private System.Windows.Forms.Button btnBackupPrint;
+		private System.Windows.Forms.ListView lsvBackup1;
+		private System.Windows.Forms.ColumnHeader columnHeader19;
+		private System.Windows.Forms.ColumnHeader columnHeader20;
+		private System.Windows.Forms.ColumnHeader columnHeader22;
+		private System.Windows.Forms.Panel pnlBackupProgress1;
+		private System.Windows.Forms.Label lblBackupProgress;
+		private System.Windows.Forms.Label lblProgress;
+		private System.Windows.Forms.ProgressBar pgbBackup;
+		private System.Windows.Forms.Panel pnlBackupInfo2;
+		private System.Windows.Forms.Label lblBackupLocation;
+		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.Label lblBackupDevice;
+		private System.Windows.Forms.Label lblBackupFile;
+		private System.Windows.Forms.Label label17;
+		private System.Windows.Forms.ListView lsvBackup2;
+		private System.Windows.Forms.ColumnHeader columnHeader5;
+		private System.Windows.Forms.ColumnHeader columnHeader6;
+		private System.Windows.Forms.ColumnHeader columnHeader15;
+		private System.Windows.Forms.ColumnHeader columnHeader16;
+		private System.Windows.Forms.Button btnBackup2;
+		private System.Windows.Forms.Button btnBackupNext2;
+		private System.Windows.Forms.Button btnBackupBack2;
+		private System.Windows.Forms.Label lblBackupMessage2;
+		private System.Windows.Forms.Button btnBackupStop2;
+		private System.Windows.Forms.Button btnBackupCancel2;
+		private System.Windows.Forms.Label lblBackupPanelStep2;
+		private System.Windows.Forms.TabControl tabDiagnostics;
+		private System.Windows.Forms.TabPage tabDiagnostics1;
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.ListView lsvDiagnostics;
+		private System.Windows.Forms.ColumnHeader columnHeader11;
+		private System.Windows.Forms.ColumnHeader columnHeader12;
+		private System.Windows.Forms.Button btnClearTest;
+		private System.Windows.Forms.Label label14;
+		private System.Windows.Forms.Button btnDiagSearch;
+		private System.Windows.Forms.Button btnCancelDiagnostics;
+		private System.Windows.Forms.Label lblDiagnosticsMessage;
+		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.Panel pnlBackup1;
+		private System.Windows.Forms.Button btnBackupBack1;
+		private System.Windows.Forms.Button btnBackupCancel1;
+		private System.Windows.Forms.Button btnBackupNext1;
+		private System.Windows.Forms.Label lblBackupMessage11;
+		private System.Windows.Forms.Button btnBeginBackup;
+		private System.Windows.Forms.Label lblBackupPanelStep1;
+		private System.Windows.Forms.ToolTip toolTip1;
+		private System.Windows.Forms.PictureBox btnAddTransmitter;
+		private System.Windows.Forms.PictureBox btnExitRX900;
+		private System.Windows.Forms.Panel pnlMainMenu;
+		private System.Windows.Forms.PictureBox pictureBox7;
+		private System.Windows.Forms.PictureBox pictureBox6;
+		private System.Windows.Forms.PictureBox pictureBox5;
+		private System.Windows.Forms.PictureBox pictureBox4;
+		private System.Windows.Forms.PictureBox pictureBox3;
+		private System.Windows.Forms.PictureBox pictureBox2;
+		private System.Windows.Forms.PictureBox btnClearDevices;
+		private System.Windows.Forms.PictureBox btnDiagnostics;
+		private System.Windows.Forms.PictureBox btnWriteAllDevices;
+		private System.Windows.Forms.PictureBox btnReadDevices;
+		private System.Windows.Forms.PictureBox picRestore1;
+		private System.Windows.Forms.PictureBox picExit1;
+		private System.Windows.Forms.PictureBox picAdd1;
+		private System.Windows.Forms.PictureBox picRemove1;
+		private System.Windows.Forms.PictureBox picDiagnostics1;
+		private System.Windows.Forms.PictureBox picBackup1;
+		private AxMSCommLib.AxMSComm axMSComm1;
+		private System.Drawing.Printing.PrintDocument printDocument1;
+		private System.Windows.Forms.TabControl tbcAddWizard;
+		private System.Windows.Forms.TabPage tabAddTrans1;
+		private System.Windows.Forms.Panel pnlAddProgress1;
+		private System.Windows.Forms.Label lblAddProgress1;
+		private System.Windows.Forms.ProgressBar pgbAdd1;
+		private System.Windows.Forms.Label lblAddProgressComplete1;
+		private System.Windows.Forms.Label lblAddMessage1;
+		private System.Windows.Forms.Button btnAddNext1;
+		private System.Windows.Forms.ListView lsvAddTransmitter;
+		private System.Windows.Forms.ColumnHeader columnHeader3;
+		private System.Windows.Forms.ColumnHeader columnHeader21;
+		private System.Windows.Forms.ColumnHeader columnHeader23;
+		private System.Windows.Forms.ColumnHeader columnHeader24;
+		private System.Windows.Forms.Button btnAddStopSearch1;
+		private System.Windows.Forms.Button btnAddCancel1;
+		private System.Windows.Forms.Label label24;
+		private System.Windows.Forms.TabPage tabAddTrans2;
+		private System.Windows.Forms.Label label12;
+		private System.Windows.Forms.TabPage tabAddTrans3;
+		private System.Windows.Forms.Label label28;
+		private System.Windows.Forms.TextBox txtAddTransChan;
+		private System.Windows.Forms.Button btnAddCancel2;
+		private System.Windows.Forms.Button btnAddBack2;
+		private System.Windows.Forms.Label label26;
+		private System.Windows.Forms.Label lblAddDevice;
+		private System.Windows.Forms.Button btnAddTransmitterNow;
+		private System.Windows.Forms.Label lblAddMessage2;
+		private System.Windows.Forms.Label label27;
+		private System.Windows.Forms.TextBox txtAddTransID;
+		private System.Windows.Forms.Label label25;
+		private System.Windows.Forms.ImageList imageList1;
+		private DotNetWidgets.DotNetMenuProvider dotNetMenuProvider1;
+		private System.Drawing.Size AutoScaleBaseSize;
+		private System.Drawing.Size ClientSize;
+
+		public frmMain()
+		{
+			InitializeComponent();
+
+			m_ConfigIni = new RegistryAccess.ConfigIni();
+			m_ConfigIni.m_strConfigIni = Path.Combine(Application.StartupPath, "RX900UT.ini");
+			m_cAuditFile = new AuditFile(Path.Combine(Application.StartupPath, "RX900UT Audit.txt"));
+			m_picTemp = new PictureBox();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
 		/// <summary>
 		/// Designer-built layout; every wizard starts hidden, nudAddress spans 1 to NUM_ADDRESSES.
 		/// </summary>
