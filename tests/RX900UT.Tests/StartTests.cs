@@ -1,0 +1,77 @@
+using System.IO;
+using System.Windows.Forms;
+using AldaRia;
+using RegistryAccess;
+using Xunit;
+
+namespace RX900UT.Tests
+{
+	[Collection("mux")]
+	public class StartTests
+	{
+		[Fact]
+		public void StartFindsNoFalconLoadsTheSavedPortAndEnablesTheListedOne()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App(port: "3"))
+				{
+					Assert.False((bool)app.Call("AutoDetectFalcon"));
+					Assert.True(app.Get<MenuItem>("menuCom3").Checked);
+					Assert.False(app.Get<MenuItem>("menuCom1").Checked);
+					Assert.True(app.Get<MenuItem>("menuCom1").Enabled);
+					Assert.False(app.Get<MenuItem>("menuCom2").Enabled);
+					Assert.True(app.Form.Visible);
+					app.Menu("mnuExit");
+					Assert.False(app.Form.Visible);
+				}
+			});
+		}
+
+		[Fact]
+		public void FirstRunSetupRefusesAPortWithNothingOnItThenSavesAndTicksTheMuxPort()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App(firstRun: "True", port: "3"))
+				{
+					frmSetup setup = App.Open<frmSetup>();
+					Assert.False(app.Form.Enabled);
+					Assert.Equal("False", new ConfigIni().GetINIValue(app.Ini, "Application", "FirstRun"));
+					App.Click(setup.Controls["btnOK"]);
+					Assert.Contains("not a valid comm port", Assert.Single(app.Boxes));
+					Assert.True(setup.Visible);
+
+					((ComboBox)setup.Controls["cboPort"]).SelectedIndex = 0;
+					App.Click(setup.Controls["btnOK"]);
+					Assert.Null(App.Open<frmSetup>());
+					Assert.True(app.Form.Enabled);
+					Assert.Equal("1", new ConfigIni().GetINIValue(app.Ini, "Comm", "Port"));
+					Assert.True(app.Get<MenuItem>("menuCom1").Checked);
+				}
+			});
+		}
+	}
+
+	public class ConfigIniTests
+	{
+		[Fact]
+		public void NamesMatchWhateverTheirCaseMissingReadsEmptyAndAWriteKeepsTheRest()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, new[] { "; settings", "[Comm]", "Port=2", "Baud = 9600", "", "[Application]", "FirstRun=True" });
+			ConfigIni ini = new ConfigIni();
+
+			Assert.Equal("9600", ini.GetINIValue(file, "COMM", "baud"));
+			Assert.Equal("", ini.GetINIValue(file, "Comm", "WaitTime"));
+			Assert.Equal("", ini.GetINIValue(file, "Nothing", "Port"));
+			Assert.Equal("", ini.GetINIValue(file + ".missing", "Comm", "Port"));
+
+			ini.WriteINIValue(file, "comm", "port", "5");
+			ini.WriteINIValue(file, "Comm", "WaitTime", "50");
+			ini.WriteINIValue(file, "New", "Key", "x");
+			Assert.Equal(new[] { "; settings", "[Comm]", "Port=5", "Baud = 9600", "WaitTime=50", "", "[Application]", "FirstRun=True", "[New]", "Key=x" },
+				File.ReadAllLines(file));
+		}
+	}
+}
