@@ -296,8 +296,6 @@ namespace AldaRia
 		private System.Windows.Forms.Label label25;
 		private System.Windows.Forms.ImageList imageList1;
 		private DotNetWidgets.DotNetMenuProvider dotNetMenuProvider1;
-		private System.Drawing.Size AutoScaleBaseSize;
-		private System.Drawing.Size ClientSize;
 
 		public frmMain()
 		{
