@@ -303,7 +303,7 @@ namespace AldaRia
 
 			m_ConfigIni = new RegistryAccess.ConfigIni();
 			m_ConfigIni.m_strConfigIni = Path.Combine(Application.StartupPath, "RX900UT.ini");
-			m_cAuditFile = new AuditFile(Path.Combine(Application.StartupPath, "RX900UT Audit.txt"));
+			m_cAuditFile = new AuditFile(Path.Combine(Environment.CurrentDirectory, "RX900UT Audit.txt"));
 			m_picTemp = new PictureBox();
 		}
 

@@ -83,6 +83,8 @@ namespace RX900UT.Tests
 		public readonly string Ini;
 		public readonly Queue<string> Answers = new Queue<string>();
 		public readonly List<string> Boxes = new List<string>();
+		/// <summary>The file the next open-file dialog is given.</summary>
+		public string FileToOpen;
 		private readonly List<KeyValuePair<Func<bool>, Action>> m_hooks = new List<KeyValuePair<Func<bool>, Action>>();
 		private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer { Interval = 20 };
 
@@ -138,6 +140,17 @@ namespace RX900UT.Tests
 			m_hooks.Add(new KeyValuePair<Func<bool>, Action>(condition, action));
 		}
 
+		/// <summary>The folder of the stand-ins (stubs/).</summary>
+		public static string Stubs
+		{
+			get
+			{
+				DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+				while (!File.Exists(Path.Combine(dir.FullName, "stubs", "Notepad.exe"))) dir = dir.Parent;
+				return Path.Combine(dir.FullName, "stubs");
+			}
+		}
+
 		public static T Open<T>() where T : Form
 		{
 			return Application.OpenForms.OfType<T>().SingleOrDefault();
@@ -162,11 +175,21 @@ namespace RX900UT.Tests
 				Click(buttons.Single(b => b.Text.Replace("&", "") == answer));
 				return;
 			}
+			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+			if (dialog != null && FileToOpen != null)
+			{
+				dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileToOpen;
+				FileToOpen = null;
+				Click(dialog.Controls.OfType<Button>().Single(b => b.Text == "Open"));
+				return;
+			}
 			KeyValuePair<Func<bool>, Action> hook = m_hooks.FirstOrDefault(h => h.Key());
 			if (hook.Value != null)
 			{
 				m_hooks.Remove(hook);
-				hook.Value();
+				// Run from the message queue, not in the tick, so that a message box it opens can be
+				// answered by the next tick.
+				Form.BeginInvoke(hook.Value);
 			}
 		}
 
