@@ -11,7 +11,7 @@ namespace RX900UT.Tests
 	public class BackupRestoreTests
 	{
 		// One channel record as a backup file holds it: 16 decimals, each followed by a space.
-		private static string Record(int channel, params int[] id)
+		internal static string Record(int channel, params int[] id)
 		{
 			int[] bytes = new int[16];
 			for (int i = 2; i < 16; i++) bytes[i] = id.Length == 0 ? 255 : 0;
@@ -21,7 +21,20 @@ namespace RX900UT.Tests
 			return string.Concat(bytes.Select(b => b + " "));
 		}
 
-		private static string WriteFile(App app, string name, string header, params string[] records)
+		/// <summary>Writes the records into mux 5 through the Restore wizard, past its backup step.</summary>
+		internal static void Register(App app, params string[] records)
+		{
+			app.Click("btnWriteAllDevices");
+			SelectMux5ForRestore(app);
+			SelectFile(app, WriteFile(app, "register.DORLERA", "Wireless Mux 90000005", records));
+			app.Click("btnNext2");
+			app.Answers.Enqueue("Yes");
+			app.Click("btnBackupNext1");
+			BeginRestore(app);
+			app.Click("btnCancel4");
+		}
+
+		internal static string WriteFile(App app, string name, string header, params string[] records)
 		{
 			string file = Path.Combine(app.Dir, name);
 			File.WriteAllLines(file, new[] { header }.Concat(records));
@@ -55,7 +68,7 @@ namespace RX900UT.Tests
 		}
 
 		/// <summary>Runs the Restore wizard on mux 5 up to its file step, which it leaves on.</summary>
-		private static void SelectMux5ForRestore(App app)
+		internal static void SelectMux5ForRestore(App app)
 		{
 			ListView muxes = app.Get<ListView>("lsvRestoreMuxes");
 			Assert.Equal(new[] { "5", "12" }, muxes.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -64,13 +77,13 @@ namespace RX900UT.Tests
 			Assert.Same(app.Get<TabPage>("tabSelectFile"), app.Get<TabControl>("tbcWriteWizard").SelectedTab);
 		}
 
-		private static void SelectFile(App app, string file)
+		internal static void SelectFile(App app, string file)
 		{
 			app.FileToOpen = file;
 			app.Click("btnSelectFile");
 		}
 
-		private static void BeginRestore(App app)
+		internal static void BeginRestore(App app)
 		{
 			Assert.Same(app.Get<TabPage>("tabFinish"), app.Get<TabControl>("tbcWriteWizard").SelectedTab);
 			app.Click("btnBeginWriteAll");
@@ -85,7 +98,9 @@ namespace RX900UT.Tests
 				using (App app = new App())
 				{
 					string[] registered = { Record(0, 0x1A, 0x2B, 0x3C, 0x4D), Record(1, 0x0A, 0, 0, 1), Record(299, 0x55, 0xAA, 0x55, 0xAA) };
-					string start = WriteFile(app, "start.DORLERA", "Wireless Mux 90000005", registered);
+					// Every channel, so that nothing another test left in the mux stays.
+					string start = WriteFile(app, "start.DORLERA", "Wireless Mux 90000005",
+						Enumerable.Range(0, 512).Select(c => c == 0 ? registered[0] : c == 1 ? registered[1] : c == 299 ? registered[2] : Record(c)).ToArray());
 					string cleared = WriteFile(app, "cleared.DORLERA", "Wireless Mux 90000005", Record(0), Record(1), Record(299));
 
 					// Restore from the main-menu button: file checks, then Next past the backup step.

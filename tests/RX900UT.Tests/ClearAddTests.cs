@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaRia;
+using Xunit;
+using static RX900UT.Tests.BackupRestoreTests;
+
+namespace RX900UT.Tests
+{
+	[Collection("mux")]
+	public class ClearAddTests
+	{
+		private static string[] Rows(ListView list)
+		{
+			return list.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+		}
+
+		private static void ClickColumn(ListView list, int column)
+		{
+			typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new ColumnClickEventArgs(column) });
+		}
+
+		[Fact]
+		public void ClearListsTheMuxTransmittersAndClearsCheckedChannelsAndATransmitterById()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App())
+				{
+					Register(app, Record(2, 5, 0, 0, 4), Record(3, 5, 0, 0, 3), Record(9, 5, 0, 0, 9), Record(10, 5, 0, 0, 1));
+
+					app.Click("btnClearDevices");
+					ListView muxes = app.Get<ListView>("lsvClearMuxes");
+					Assert.Equal(new[] { "5", "12" }, muxes.Items.Cast<ListViewItem>().Select(i => i.Text));
+					muxes.Items[0].Checked = true;
+					app.Click("btnClearNext1");
+					app.Answers.Enqueue("Yes");
+					app.Click("btnBackupNext1");
+					Assert.Same(app.Get<TabPage>("tabClearDevices"), app.Get<TabControl>("tbcClearWizard").SelectedTab);
+					app.Click("btnClearSearch2");
+					ListView list = app.Get<ListView>("lsvTransmitters");
+					string[] ours = { "5 3 05000004", "5 4 05000003", "5 10 05000009", "5 11 05000001" };
+					Assert.Equal(ours, Rows(list).Where(ours.Contains));
+
+					// Column 2 sorts by ID as text, column 1 by channel as a number.
+					ClickColumn(list, 2);
+					Assert.Equal(new[] { "5 11 05000001", "5 4 05000003", "5 3 05000004", "5 10 05000009" }, Rows(list).Where(ours.Contains));
+					ClickColumn(list, 1);
+					Assert.Equal(ours, Rows(list).Where(ours.Contains));
+
+					app.Click("btnClearNext2");
+					Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.True(i.Checked));
+					foreach (ListViewItem item in list.Items) item.Checked = item.SubItems[1].Text == "3" || item.SubItems[1].Text == "4";
+					Assert.True(app.Get<Button>("btnClearChannel1").Enabled);
+					app.Answers.Enqueue("Yes");
+					app.When(() => app.Get<bool>("m_bInProgress") && !app.Get<bool>("m_bClearComplete"), () => { app.Answers.Enqueue("No"); app.Form.Close(); });
+					app.Click("btnClearChannel1");
+					Assert.Contains("This will clear all selected channels", app.Boxes[app.Boxes.Count - 2]);
+					Assert.Contains("You are currently clearing a device.", app.Boxes.Last());
+					Assert.Equal("Finished clearing channels.", app.Get<Label>("lblClearMessage2").Text);
+					Assert.Equal(new[] { "5 10 05000009", "5 11 05000001" }, Rows(list).Where(ours.Contains));
+
+					app.Click("btnClearTransmitter1");
+					frmClearTrans clear = App.Open<frmClearTrans>();
+					Assert.False(app.Form.Enabled);
+					clear.Controls["txtTransID"].Text = "05000009";
+					app.Answers.Enqueue("No");
+					App.Click(clear.Controls["btnClear"]);
+					Assert.Equal("Transmitter 05000009 was not cleared.", clear.Controls["lblMessage"].Text);
+					Assert.Contains("5 10 05000009", Rows(list));
+					app.Answers.Enqueue("Yes");
+					App.Click(clear.Controls["btnClear"]);
+					Assert.Equal("Transmitter 05000009 was cleared.", clear.Controls["lblMessage"].Text);
+					Assert.Equal(new[] { "5 11 05000001" }, Rows(list).Where(ours.Contains));
+					App.Click(clear.Controls["btnClose"]);
+					Assert.True(app.Form.Enabled);
+
+					// What the mux itself now holds.
+					app.Click("btnClearSearch2");
+					Assert.Equal(new[] { "5 11 05000001" }, Rows(list).Where(ours.Contains));
+				}
+			});
+		}
+
+		[Fact]
+		public void AddWritesARegistrationAfterItsChecks()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App())
+				{
+					Register(app, Record(6, 5, 0, 0, 0x70), Record(7));
+
+					app.Menu("mnuAdd");
+					ListView muxes = app.Get<ListView>("lsvAddTransmitter");
+					Assert.Equal(new[] { "5", "12" }, muxes.Items.Cast<ListViewItem>().Select(i => i.Text));
+					muxes.Items[0].Checked = true;
+					app.Click("btnAddNext1");
+					app.Answers.Enqueue("Yes");
+					app.Click("btnBackupNext1");
+					Assert.Same(app.Get<TabPage>("tabAddTrans3"), app.Get<TabControl>("tbcAddWizard").SelectedTab);
+					Assert.StartsWith("Enter the channel number", app.Get<Label>("lblAddMessage2").Text);
+
+					TextBox channel = app.Get<TextBox>("txtAddTransChan");
+					TextBox id = app.Get<TextBox>("txtAddTransID");
+					Func<string, string, string> add = (chan, trans) =>
+					{
+						int boxes = app.Boxes.Count;
+						channel.Text = chan;
+						id.Text = trans;
+						app.Click("btnAddTransmitterNow");
+						return app.Boxes.Count > boxes ? app.Boxes.Last() : app.Get<Label>("lblAddMessage2").Text;
+					};
+					Assert.Contains("Please enter a Channel Number.", add("", "05000071"));
+					Assert.Contains("between 1 and 512", add("0", "05000071"));
+					Assert.Contains("between 1 and 512", add("513", "05000071"));
+					Assert.Contains("must be 8 characters long", add("8", "0500007"));
+					Assert.Contains("must not contain any spaces", add("8", "0500 071"));
+					Assert.Contains("Please check the ID you have entered.", add("8", "0500G071"));
+					app.Answers.Enqueue("No");
+					Assert.Contains("A transmitter already exists for this channel.", add("7", "05000071"));
+					Assert.Contains("05000070 is already registered on channel 7", add("8", "05000070"));
+
+					Assert.Equal("Channel registration successfully written: Mux # 5 Channel #8", add("8", "0a000071"));
+					Assert.Contains("0A000071 is already registered on channel 8", add("9", "0A000071"));
+					app.Answers.Enqueue("Yes");
+					Assert.Contains("A transmitter already exists for this channel.", add("7", "05000072"));
+					Assert.Equal("Channel registration successfully written: Mux # 5 Channel #7", app.Get<Label>("lblAddMessage2").Text);
+
+					// What the mux itself now holds, read as Clear lists it.
+					app.Click("btnClearDevices");
+					app.Get<ListView>("lsvClearMuxes").Items[0].Checked = true;
+					app.Click("btnClearNext1");
+					app.Answers.Enqueue("Yes");
+					app.Click("btnBackupNext1");
+					app.Click("btnClearSearch2");
+					string[] rows = Rows(app.Get<ListView>("lsvTransmitters"));
+					Assert.Contains("5 7 05000072", rows);
+					Assert.Contains("5 8 10000071", rows);
+				}
+			});
+		}
+
+		[Fact]
+		public void ExitWhileABackupOrRestoreRunsAsksFirstAndThenCloses()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App())
+				{
+					app.Click("btnReadDevices");
+					app.Get<ListView>("lsvBackup2").Items[0].Checked = true;
+					app.When(() => app.Get<ProgressBar>("pgbBackup").Value >= 5, () => { app.Answers.Enqueue("No"); app.Form.Close(); });
+					app.Click("btnBackup2");
+					Assert.Contains("You are currently backing up a device.", app.Boxes.Single());
+					Assert.Equal("Backup Complete.", app.Get<Label>("lblBackupMessage2").Text);
+
+					app.When(() => app.Get<ProgressBar>("pgbRestore3").Value >= 5, () => { app.Answers.Enqueue("No"); app.Form.Close(); });
+					Register(app, Enumerable.Range(100, 40).Select(c => Record(c)).ToArray());
+					Assert.Contains("You are currently restoring a device.", app.Boxes.Last());
+					Assert.True(app.Form.Visible);
+
+					app.Menu("mnuExit");
+					Assert.False(app.Form.Visible);
+				}
+			});
+		}
+	}
+}
