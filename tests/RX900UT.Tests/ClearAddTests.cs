@@ -21,6 +21,21 @@ namespace RX900UT.Tests
 			typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new ColumnClickEventArgs(column) });
 		}
 
+		/// <summary>Runs the Clear wizard on mux 5, past its backup step, through its Search.</summary>
+		private static ListView SearchMux5ForClear(App app)
+		{
+			app.Click("btnClearDevices");
+			ListView muxes = app.Get<ListView>("lsvClearMuxes");
+			Assert.Equal(new[] { "5", "12" }, muxes.Items.Cast<ListViewItem>().Select(i => i.Text));
+			muxes.Items[0].Checked = true;
+			app.Click("btnClearNext1");
+			app.Answers.Enqueue("Yes");
+			app.Click("btnBackupNext1");
+			Assert.Same(app.Get<TabPage>("tabClearDevices"), app.Get<TabControl>("tbcClearWizard").SelectedTab);
+			app.Click("btnClearSearch2");
+			return app.Get<ListView>("lsvTransmitters");
+		}
+
 		[Fact]
 		public void ClearListsTheMuxTransmittersAndClearsCheckedChannelsAndATransmitterById()
 		{
@@ -30,16 +45,7 @@ namespace RX900UT.Tests
 				{
 					Register(app, Record(2, 5, 0, 0, 4), Record(3, 5, 0, 0, 3), Record(9, 5, 0, 0, 9), Record(10, 5, 0, 0, 1));
 
-					app.Click("btnClearDevices");
-					ListView muxes = app.Get<ListView>("lsvClearMuxes");
-					Assert.Equal(new[] { "5", "12" }, muxes.Items.Cast<ListViewItem>().Select(i => i.Text));
-					muxes.Items[0].Checked = true;
-					app.Click("btnClearNext1");
-					app.Answers.Enqueue("Yes");
-					app.Click("btnBackupNext1");
-					Assert.Same(app.Get<TabPage>("tabClearDevices"), app.Get<TabControl>("tbcClearWizard").SelectedTab);
-					app.Click("btnClearSearch2");
-					ListView list = app.Get<ListView>("lsvTransmitters");
+					ListView list = SearchMux5ForClear(app);
 					string[] ours = { "5 3 05000004", "5 4 05000003", "5 10 05000009", "5 11 05000001" };
 					Assert.Equal(ours, Rows(list).Where(ours.Contains));
 
@@ -129,13 +135,7 @@ namespace RX900UT.Tests
 					Assert.Equal("Channel registration successfully written: Mux # 5 Channel #7", app.Get<Label>("lblAddMessage2").Text);
 
 					// What the mux itself now holds, read as Clear lists it.
-					app.Click("btnClearDevices");
-					app.Get<ListView>("lsvClearMuxes").Items[0].Checked = true;
-					app.Click("btnClearNext1");
-					app.Answers.Enqueue("Yes");
-					app.Click("btnBackupNext1");
-					app.Click("btnClearSearch2");
-					string[] rows = Rows(app.Get<ListView>("lsvTransmitters"));
+					string[] rows = Rows(SearchMux5ForClear(app));
 					Assert.Contains("5 7 05000072", rows);
 					Assert.Contains("5 8 10000071", rows);
 				}
