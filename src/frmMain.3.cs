@@ -263,9 +263,8 @@ namespace AldaRia
 				}
 				else
 				{
-					// This returns 1, the same value as a valid unit, when CheckCommPort reports a
-					// nonzero result.
-					iReturn = 1;
+					// The port could not be opened, so no unit was recognised.
+					iReturn = 0;
 				}
 			}
 			catch (Exception exc)

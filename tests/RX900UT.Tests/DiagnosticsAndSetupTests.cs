@@ -46,18 +46,23 @@ namespace RX900UT.Tests
 			});
 		}
 
-		[Fact]
-		public void DiagnosticsSearchWithNoMuxAnsweringSaysNoDevicesFound()
+		[Theory]
+		[InlineData("2", 0)] // COM2 opens on /dev/null and nothing answers
+		[InlineData("4", 1)] // COM4 is not set, so the open fails and the warning is answered
+		public void DiagnosticsSearchThatFindsNoMuxSaysNoDevicesFound(string port, int warnings)
 		{
 			Environment.SetEnvironmentVariable("COM2", "/dev/null");
+			Environment.SetEnvironmentVariable("COM4", null);
 			Ui.Run(() =>
 			{
-				using (App app = new App(port: "2"))
+				using (App app = new App(port: port))
 				{
 					app.Menu("mnuDiagnostices");
 					app.Click("btnDiagSearch");
+					Assert.Equal(warnings, app.Boxes.Count(b => b.Contains("not a valid comm port")));
 					ListViewItem row = Assert.Single(app.Get<ListView>("lsvDiagnostics").Items.Cast<ListViewItem>());
 					Assert.Equal("No Devices Found", row.SubItems[1].Text);
+					Assert.StartsWith("No Wireless Muxes were found.", app.Get<Label>("lblDiagnosticsMessage").Text);
 				}
 			});
 		}
