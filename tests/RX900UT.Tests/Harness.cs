@@ -109,12 +109,6 @@ namespace RX900UT.Tests
 			return (T)field.GetValue(field.IsStatic ? null : Form);
 		}
 
-		public void Set(string name, object value)
-		{
-			FieldInfo field = typeof(frmMain).GetField(name, Any);
-			field.SetValue(field.IsStatic ? null : Form, value);
-		}
-
 		public object Call(string method, params object[] args)
 		{
 			return typeof(frmMain).GetMethod(method, Any).Invoke(Form, args);
