@@ -56,7 +56,8 @@ namespace AldaRia
             }
 
             // Run starts a second form instance; the one created above is used only for the
-            // controller check.
+            // controller check, and is disposed first so that it releases the port it opened last.
+            oMainForm.Dispose();
             Application.Run(new frmMain());
 		}
 
@@ -148,8 +149,8 @@ namespace AldaRia
 					// digit.
 					axMSComm1.CommPort =(short)Conversion.Val(m_strPort);
 					// Only the first character of Parity is used, for example Baud "9600", Parity
-					// "Even", DataBits "7", StopBits "1" gives "9600E71".
-					axMSComm1.Settings = m_strBaud + m_strParity.Substring(0,1) + m_strDataBits + m_strStopBits;
+					// "Even", DataBits "7", StopBits "1" gives "9600,E,7,1".
+					axMSComm1.Settings = m_strBaud + "," + m_strParity.Substring(0,1) + "," + m_strDataBits + "," + m_strStopBits;
 					axMSComm1.InputLen = 0;
 					try
 					{
@@ -256,14 +257,13 @@ namespace AldaRia
                     // including no reply at all, counts as no response.
                     if (m_strDeviceInput.Length == 6 || m_strDeviceInput.Length == 10)
                     {
-                        // The && terms bind tighter than ||, so a reply whose fourth byte is 5
-                        // passes this test whatever its sync bytes or address are; only the
-                        // value-1 case is also checked against the sync and address bytes.
+                        // The sync bytes and the address must match, and the fourth byte must be
+                        // 1 or 5.
                         if (Conversion.Hex(Strings.Asc(m_strDeviceInput[0])) == "16" &&
                             Conversion.Hex(Strings.Asc(m_strDeviceInput[1])) == "16" &&
                             ((decimal)(Conversion.Int(Strings.Asc(m_strDeviceInput[2])))) == this.nudAddress.Value &&
-                            Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "1" ||
-                            Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "5")
+                            (Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "1" ||
+                            Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "5"))
                         {
                             strMessage = "Device responded - good connection";
                         }
@@ -366,6 +366,7 @@ namespace AldaRia
 			}
 			catch (Exception exc)
 			{
+				iRC = 1;
 				if (exc.StackTrace.IndexOf("AxMSComm") == -1)
 				{
 					MessageBox.Show("0x05: There was an error: " + exc.Message, "PELDELIN RX900 Utility");

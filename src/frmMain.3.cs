@@ -762,6 +762,11 @@ namespace AldaRia
 
 				//return the cursor
 				this.Cursor = Cursors.Default;
+				axMSComm1.PortOpen = false;
+				m_bInProgress = false;
+				this.btnBack4.Enabled = true;
+				this.mnuSetup.Enabled = true;
+				this.mnuActions.Enabled = true;
 
 				MessageBox.Show("0x0F: There was an error: " + exc.Message, "RX900 Utility");
 			}

@@ -287,6 +287,7 @@ namespace AldaRia
             int k;
             int l;
             int m;
+            int n;
             string strHndlTran = "";
             string strSN = "";
             string strGroup = "";
@@ -339,7 +340,7 @@ namespace AldaRia
                         
                         pgbClear2.Minimum = 0;
                         pgbClear2.Maximum = NUM_DEVICES;
-                        l = 0;
+                        l = lsvTransmitters.Items.Count;
                         // loop for all the devices on this mux
                         for (j = 1; j <= NUM_DEVICES; j++)
                         {                                
@@ -393,6 +394,7 @@ namespace AldaRia
                                     lblClearMessage2.ForeColor = System.Drawing.Color.Red;
                                     m_cAuditFile.Write("Comm Error during Clear");
                                     lblClearMessage2.Text = "There is a problem communicating with the device.  Please check all connections.";
+                                    break;
                                 }
                                 c++;
                             }
@@ -409,7 +411,7 @@ namespace AldaRia
                             strGroup = "";
                             strSN = "";
                             strHex = "";
-                            i = 0;
+                            n = 0;
 
                             // Each reply byte goes into strHndlTran as a decimal number. Byte 9 is
                             // the group, and bytes 10 to 12 form the serial number.
@@ -418,12 +420,12 @@ namespace AldaRia
                                 strHndlTran += Conversion.Int(Strings.Asc(c1));
                                 strHndlTran += " ";
 
-                                if (i == 9)
+                                if (n == 9)
                                 {
                                     strGroup += Conversion.Int(Strings.Asc(c1));
                                 }
 
-                                if (i >= 10 && i <= 12)
+                                if (n >= 10 && n <= 12)
                                 {
                                     // Each serial byte is two upper-case hex digits, zero-padded.
                                     // For example, bytes 0x0A, 0x3F, 0x05 give "0A3F05".
@@ -435,7 +437,7 @@ namespace AldaRia
                                     strSN += strHex;
                                 }
 
-                                i++;
+                                n++;
                             }
 
                             // check to see if we have a device
@@ -446,8 +448,8 @@ namespace AldaRia
                             {
                                 strHex = j.ToString();
                                 lsvTransmitters.Items.Add(m.ToString());
-                                // l counts only the rows added for this mux, so it indexes the row
-                                // just added. It restarts at 0 for each mux.
+                                // l counts the rows listed so far, for every mux, so it indexes the
+                                // row just added.
                                 lsvTransmitters.Items[l].SubItems.Add((strHex));
                                 // The group is decimal and padded to two digits in front of the
                                 // serial. For example, group 7 with serial 0A3F05 shows as
@@ -492,7 +494,8 @@ namespace AldaRia
                     axMSComm1.PortOpen = false;
                 }
                 // m_iClear is set by a clear button clicked during the search. The search was
-                // stopped so that the requested clear runs now, with the flags reset first.
+                // stopped so that the requested clear runs now, with the flags reset first; the
+                // request is then reset so that a later search does not run it again.
                 switch (m_iClear)
                 {
                     case 1:
@@ -507,6 +510,7 @@ namespace AldaRia
                         HandleClearTransmitter();
                         break;
                 }
+                m_iClear = 0;
             }
             catch (Exception ex)
             {
@@ -651,16 +655,17 @@ namespace AldaRia
                                     lblClearMessage2.ForeColor = System.Drawing.Color.Red;
                                     m_cAuditFile.Write("Comm Error during Clear Channel");
                                     lblClearMessage2.Text = "There is a problem communicating with the device.  Please check all connections.";
+                                    break;
                                 }
                                 l++;
                             }
                             lblClearMessage2.ForeColor = System.Drawing.Color.Black;
 
-                            // A stop or exactly DEVICE_RETRY_COUNT attempts is treated as a
+                            // A stop, or no reply after DEVICE_RETRY_COUNT resends, is treated as a
                             // failure and audited; otherwise the channel counts as cleared.
-                            if ((l == DEVICE_RETRY_COUNT) || (m_bStop == true))
+                            if ((m_strDeviceInput == "") || (m_bStop == true))
                             {
-                                m_cAuditFile.Write("Error Clearing Channel: " + lsvTransmitters.CheckedItems[j].SubItems[0].Text + " " + lsvTransmitters.CheckedItems[j].SubItems[1].Text + " " + lsvTransmitters.CheckedItems[j].SubItems[2].Text);
+                                m_cAuditFile.Write("Error Clearing Channel: " + lsvTransmitters.CheckedItems[0].SubItems[0].Text + " " + lsvTransmitters.CheckedItems[0].SubItems[1].Text + " " + lsvTransmitters.CheckedItems[0].SubItems[2].Text);
                                 lblClearMessage1.Text = "Error Clearing channel #" + c;
                             }
                             else
@@ -677,14 +682,32 @@ namespace AldaRia
                         // post a message saying we're done
                         m_bClearComplete = true;
                         m_bInProgress = false;
-                        lblClearMessage2.Text = "Finished clearing channels.";
-                        pgbClear2.Value = k + 1;
-                        lblClearProgressComplete2.Text = "100% Complete";
+                        if (m_bStop == true)
+                        {
+                            lblClearMessage2.Text = "Clearing channels aborted by user.";
+                        }
+                        else
+                        {
+                            lblClearMessage2.Text = "Finished clearing channels.";
+                            pgbClear2.Value = k + 1;
+                            lblClearProgressComplete2.Text = "100% Complete";
+                        }
                         this.Cursor = Cursors.Default;
                         axMSComm1.PortOpen = false;
                         btnClearBack2.Enabled = true;
                         btnClearNext2.Enabled = true;
                         btnClearTransmitter1.Enabled = true;
+                        }
+                        else
+                        {
+                            // CheckCommPort has shown the port message and set m_bStop.
+                            m_bStop = false;
+                            m_bInProgress = false;
+                            this.Cursor = Cursors.Default;
+                            btnClearBack2.Enabled = true;
+                            btnClearNext2.Enabled = true;
+                            btnClearChannel1.Enabled = true;
+                            btnClearTransmitter1.Enabled = true;
                         }
                     }//! they hit no
                 }//! no transmitters selected
@@ -696,8 +719,14 @@ namespace AldaRia
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                m_bInProgress = false;
+                axMSComm1.PortOpen = false;
+                btnClearBack2.Enabled = true;
+                btnClearNext2.Enabled = true;
+                btnClearChannel1.Enabled = true;
+                btnClearTransmitter1.Enabled = true;
                 // Errors whose stack trace passes through the AxMSComm control are swallowed
-                // without a message box; the cursor is still reset.
+                // without a message box; the cursor, flag, port and buttons are still reset.
                 if (ex.StackTrace.IndexOf("AxMSComm") == -1)
                 {
                     MessageBox.Show("0x1D: There was an error: " + ex.Message, "Contoso RX900 Utility");

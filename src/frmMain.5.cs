@@ -590,16 +590,16 @@ namespace AldaRia
                         while (m_strDeviceInput == "")
                         {
                             SendMessage();
-                            if (iRetryCount == DEVICE_RETRY_COUNT)
+                            if (m_strDeviceInput == "" && iRetryCount == DEVICE_RETRY_COUNT)
                             {
                                 m_cAuditFile.Write("Comm Error during Clear Transmitter");
                                 break;
                             }
                             iRetryCount++;
                         }
-                        // Running out of retries and a user stop both count as failure, and the
-                        // list is left as it was.
-                        if (iRetryCount == DEVICE_RETRY_COUNT || m_bStop)
+                        // No reply after the last attempt and a user stop both count as failure,
+                        // and the list is left as it was.
+                        if (m_strDeviceInput == "" || m_bStop)
                         {
                             m_cAuditFile.Write("Unsuccessful Clear Transmitter - " + strTransmitterID);
                             iReturn = 1;
@@ -639,6 +639,7 @@ namespace AldaRia
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
+                axMSComm1.PortOpen = false;
                 // Errors raised inside the MSComm control are dropped silently. Only other errors
                 // get a message box.
                 if ((ex).StackTrace.IndexOf("AxMSComm") == -1)

@@ -478,6 +478,7 @@ namespace AldaRia
                             break;
                     }
                 }
+                rk.Close();
             }
             // Ticks the saved port even when that port was not found in the registry and its menu
             // item is disabled.
@@ -648,8 +649,8 @@ namespace AldaRia
                 {
                     this.lblAddMessage1.Text = "Communications Port error.";
                 }
-                // Busy state and menus are restored on the normal path. On an exception, the catch
-                // resets only the flags and the cursor.
+                // Busy state, caption and menus are restored on the normal path and, on an
+                // exception, in the catch.
                 this.Cursor = Cursors.Default;
                 this.btnAddStopSearch1.Text = "Search";
                 this.m_bInProgress = false;
@@ -662,6 +663,9 @@ namespace AldaRia
                 this.m_bInProgress = false;
                 this.m_bStop = false;
                 this.Cursor = Cursors.Default;
+                this.btnAddStopSearch1.Text = "Search";
+                this.mnuSetup.Enabled = true;
+                this.mnuActions.Enabled = true;
                 MessageBox.Show("0x1F: There was an error: " + ex.Message, "Northwind RX900 Utility");
             }
         }

@@ -132,6 +132,10 @@ namespace AldaRia
 				if (m_bStop == true) break; //exit
 			}
 
+			// Stopped before the mux took the write: nothing was written, so nothing is reported.
+			if (intReply != 0)
+				return;
+
 			// Set the Audit File.
 			AuditFile auditFile = m_cAuditFile;
 			// Reads the first checked mux in lsvAddTransmitter, so at least one item must be

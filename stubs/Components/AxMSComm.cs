@@ -18,13 +18,14 @@ namespace AxMSCommLib
 {
 	public class AxMSComm : Control, ISupportInitialize
 	{
-		private const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800;
+		private const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, LOCK_EX = 2, LOCK_NB = 4;
 		// struct termios on Linux: c_iflag, c_oflag, c_cflag, c_lflag, c_line, c_cc[32], speeds.
 		private const int TERMIOS_SIZE = 60, CFLAG_OFFSET = 8;
 		private const uint CSIZE = 0x30, CSTOPB = 0x40, CREAD = 0x80, PARENB = 0x100, PARODD = 0x200, CLOCAL = 0x800;
 
 		[DllImport("libc", SetLastError = true)] private static extern int open(string path, int flags);
 		[DllImport("libc")] private static extern int close(int fd);
+		[DllImport("libc")] private static extern int flock(int fd, int operation);
 		[DllImport("libc", SetLastError = true)] private static extern IntPtr read(int fd, byte[] buf, IntPtr count);
 		[DllImport("libc", SetLastError = true)] private static extern IntPtr write(int fd, byte[] buf, IntPtr count);
 		[DllImport("libc")] private static extern int tcgetattr(int fd, byte[] termios);
@@ -37,8 +38,8 @@ namespace AxMSCommLib
 			{ 1200, 9 }, { 2400, 11 }, { 4800, 12 }, { 9600, 13 }, { 19200, 14 }, { 38400, 15 },
 			{ 57600, 0x1001 }, { 115200, 0x1002 }
 		};
-		// "9600,E,7,1" and "9600N81" alike: baud, parity, data bits, stop bits.
-		private static readonly Regex SettingsForm = new Regex(@"^(\d+),?([NEO]),?([5-8]),?([12])$", RegexOptions.IgnoreCase);
+		// "9600,E,7,1": baud, parity, data bits, stop bits, separated by commas.
+		private static readonly Regex SettingsForm = new Regex(@"^(\d+),([NEO]),([5-8]),([12])$", RegexOptions.IgnoreCase);
 
 		private int m_fd = -1;
 		private short m_commPort = 1;
@@ -90,6 +91,8 @@ namespace AxMSCommLib
 				string path = Environment.GetEnvironmentVariable("COM" + m_commPort);
 				int fd = string.IsNullOrEmpty(path) ? -1 : open(path, O_RDWR | O_NOCTTY | O_NONBLOCK);
 				if (fd < 0) throw new IOException("Invalid port number: COM" + m_commPort);
+				// A port is one program's at a time, as on Windows: a second open fails while it is held.
+				if (flock(fd, LOCK_EX | LOCK_NB) != 0) { close(fd); throw new IOException("Port already in use: COM" + m_commPort); }
 				m_fd = fd;
 				ApplySettings();
 			}

@@ -111,7 +111,7 @@ namespace RX900UT.Tests
 					app.Menu("mnuDiagnostices");
 					app.Get<NumericUpDown>("nudAddress").Value = 5;
 					app.Click("btnChkConn");
-					Assert.Equal("19200E81", app.Get<AxMSComm>("axMSComm1").Settings);
+					Assert.Equal("19200,E,8,1", app.Get<AxMSComm>("axMSComm1").Settings);
 					Assert.Equal(25, app.Get<int>("m_iWaitTime"));
 					Assert.Equal("Device responded - good connection", app.Get<ListView>("lsvDiagnostics").Items[0].SubItems[1].Text);
 				}
