@@ -170,6 +170,31 @@ namespace RX900UT.Tests
 		}
 
 		[Fact]
+		public void ARestoreWhoseFileIsGoneEndsWithTheWizardAndMenusBack()
+		{
+			Ui.Run(() =>
+			{
+				using (App app = new App())
+				{
+					app.Click("btnWriteAllDevices");
+					SelectMux5ForRestore(app);
+					string file = WriteFile(app, "gone.DORLERA", "Wireless Mux 90000005", Record(40));
+					SelectFile(app, file);
+					app.Click("btnNext2");
+					app.Answers.Enqueue("Yes");
+					app.Click("btnBackupNext1");
+					File.Delete(file);
+					app.Click("btnBeginWriteAll");
+					Assert.Contains("0x0F: There was an error", app.Boxes.Last());
+					Assert.False(app.Get<bool>("m_bInProgress"));
+					Assert.True(app.Get<Button>("btnBack4").Enabled);
+					Assert.True(app.Get<MenuItem>("mnuSetup").Enabled);
+					Assert.True(app.Get<MenuItem>("mnuActions").Enabled);
+				}
+			});
+		}
+
+		[Fact]
 		public void BackupPausesContinuesAndAStopDeletesThePartialFile()
 		{
 			Ui.Run(() =>

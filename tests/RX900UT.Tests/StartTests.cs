@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AldaRia;
 using RegistryAccess;
@@ -26,6 +29,36 @@ namespace RX900UT.Tests
 					Assert.False(app.Form.Visible);
 				}
 			});
+		}
+
+		[Fact]
+		public void MainLetsGoOfTheProbedPortsSoTheWindowItRunsCanTalkToTheMux()
+		{
+			// The probe's last open port is then COM1, the mux's.
+			for (int i = 2; i <= 8; i++) Environment.SetEnvironmentVariable("COM" + i, null);
+			string ini = Path.Combine(Application.StartupPath, "RX900UT.ini");
+			string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+			Ui.Run(() =>
+			{
+				using (App app = new App())
+				{
+					File.Copy(app.Ini, ini, true);
+					string reply = null;
+					app.When(() => Application.OpenForms.OfType<frmMain>().Any(f => f != app.Form && f.Visible), () =>
+					{
+						frmMain running = Application.OpenForms.OfType<frmMain>().Single(f => f != app.Form && f.Visible);
+						Func<string, object> field = name => typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(running);
+						((NumericUpDown)field("nudAddress")).Value = 5;
+						App.Click((Button)field("btnChkConn"));
+						ListView list = (ListView)field("lsvDiagnostics");
+						reply = list.Items.Count > 0 ? list.Items[0].SubItems[1].Text : "no row";
+						running.Close();
+					});
+					typeof(frmMain).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+					Assert.Equal("Device responded - good connection", reply);
+				}
+			});
+			if (saved != null) File.WriteAllText(ini, saved);
 		}
 
 		[Fact]
