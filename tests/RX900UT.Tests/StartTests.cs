@@ -34,8 +34,8 @@ namespace RX900UT.Tests
 		[Fact]
 		public void MainLetsGoOfTheProbedPortsSoTheWindowItRunsCanTalkToTheMux()
 		{
-			// The probe's last open port is then COM1, the mux's.
-			for (int i = 2; i <= 8; i++) Environment.SetEnvironmentVariable("COM" + i, null);
+			// The mux's line is COM8 too: the last port that Main's probe tries, and keeps open.
+			Environment.SetEnvironmentVariable("COM8", Environment.GetEnvironmentVariable("COM1"));
 			string ini = Path.Combine(Application.StartupPath, "RX900UT.ini");
 			string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
 			Ui.Run(() =>
@@ -43,6 +43,7 @@ namespace RX900UT.Tests
 				using (App app = new App())
 				{
 					File.Copy(app.Ini, ini, true);
+					new ConfigIni().WriteINIValue(ini, "Comm", "Port", "8");
 					string reply = null;
 					app.When(() => Application.OpenForms.OfType<frmMain>().Any(f => f != app.Form && f.Visible), () =>
 					{
@@ -58,6 +59,7 @@ namespace RX900UT.Tests
 					Assert.Equal("Device responded - good connection", reply);
 				}
 			});
+			Environment.SetEnvironmentVariable("COM8", null);
 			if (saved != null) File.WriteAllText(ini, saved);
 		}
 
