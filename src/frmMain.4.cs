@@ -701,6 +701,7 @@ namespace AldaRia
                         else
                         {
                             // CheckCommPort has shown the port message and set m_bStop.
+                            lblClearMessage2.Text = "Communications Port error.";
                             m_bStop = false;
                             m_bInProgress = false;
                             this.Cursor = Cursors.Default;
