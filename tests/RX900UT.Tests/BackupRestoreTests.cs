@@ -24,14 +24,20 @@ namespace RX900UT.Tests
 		/// <summary>Writes the records into mux 5 through the Restore wizard, past its backup step.</summary>
 		internal static void Register(App app, params string[] records)
 		{
+			ToRestoreStep(app, WriteFile(app, "register.DORLERA", "Wireless Mux 90000005", records));
+			BeginRestore(app);
+			app.Click("btnCancel4");
+		}
+
+		/// <summary>Runs the Restore wizard on mux 5 with the file, past its backup step.</summary>
+		private static void ToRestoreStep(App app, string file)
+		{
 			app.Click("btnWriteAllDevices");
 			SelectMux5ForRestore(app);
-			SelectFile(app, WriteFile(app, "register.DORLERA", "Wireless Mux 90000005", records));
+			SelectFile(app, file);
 			app.Click("btnNext2");
 			app.Answers.Enqueue("Yes");
 			app.Click("btnBackupNext1");
-			BeginRestore(app);
-			app.Click("btnCancel4");
 		}
 
 		internal static string WriteFile(App app, string name, string header, params string[] records)
@@ -176,13 +182,8 @@ namespace RX900UT.Tests
 			{
 				using (App app = new App())
 				{
-					app.Click("btnWriteAllDevices");
-					SelectMux5ForRestore(app);
 					string file = WriteFile(app, "gone.DORLERA", "Wireless Mux 90000005", Record(40));
-					SelectFile(app, file);
-					app.Click("btnNext2");
-					app.Answers.Enqueue("Yes");
-					app.Click("btnBackupNext1");
+					ToRestoreStep(app, file);
 					File.Delete(file);
 					app.Click("btnBeginWriteAll");
 					Assert.Contains("0x0F: There was an error", app.Boxes.Last());

@@ -24,13 +24,21 @@ namespace RX900UT.Tests
 
 		public MuxLine()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "rx900-line-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			m_socat = Start("socat", "pty,raw,echo=0,link=" + dir + "/program pty,raw,echo=0,link=" + dir + "/mux");
-			for (int i = 0; i < 100 && !(File.Exists(dir + "/program") && File.Exists(dir + "/mux")); i++) Thread.Sleep(50);
+			string dir;
+			m_socat = StartLine(out dir);
 			m_mux = Start("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Mux.exe") + " COM1 " + dir + "/mux 5:1.40 12:1.20");
 			m_mux.StandardOutput.ReadLine();
 			Environment.SetEnvironmentVariable("COM1", dir + "/program");
+		}
+
+		/// <summary>Starts socat on a virtual serial line between dir/program and dir/mux, in a new dir.</summary>
+		internal static Process StartLine(out string dir)
+		{
+			dir = Path.Combine(Path.GetTempPath(), "rx900-line-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			Process socat = Start("socat", "pty,raw,echo=0,link=" + dir + "/program pty,raw,echo=0,link=" + dir + "/mux");
+			for (int i = 0; i < 100 && !(File.Exists(dir + "/program") && File.Exists(dir + "/mux")); i++) Thread.Sleep(50);
+			return socat;
 		}
 
 		private static Process Start(string file, string args)
@@ -55,10 +63,8 @@ namespace RX900UT.Tests
 
 		public TestMux()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "rx900-test-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			m_socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dir + "/program pty,raw,echo=0,link=" + dir + "/mux") { UseShellExecute = false });
-			for (int i = 0; i < 100 && !(File.Exists(dir + "/program") && File.Exists(dir + "/mux")); i++) Thread.Sleep(50);
+			string dir;
+			m_socat = MuxLine.StartLine(out dir);
 			FileStream input = new FileStream(dir + "/mux", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
 			FileStream output = new FileStream(dir + "/mux", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
 			new Thread(() => Serve(input, output)) { IsBackground = true }.Start();
