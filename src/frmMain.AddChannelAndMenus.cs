@@ -664,10 +664,10 @@ namespace AldaRia
 
 
 		//
-		// mnuDiagnostices_Click - Handles the Diagnostics menu item.  Sets the tab order
+		// mnuDiagnostics_Click - Handles the Diagnostics menu item.  Sets the tab order
 		// and hides and displays the necessary panels to allow reading of the status LED's.
 		//
-		private void mnuDiagnostices_Click(object sender, System.EventArgs e)
+		private void mnuDiagnostics_Click(object sender, System.EventArgs e)
 		{
 			lsvDiagnostics.Items.Clear();
 			pnlMainMenu.Visible = false;

@@ -279,7 +279,7 @@ namespace AldaRia
 
         }
 
-        private void button2_Click(object sender, System.EventArgs e)
+        private void btnClearStopSearch_Click(object sender, System.EventArgs e)
         {
             if (btnClearStopSearch.Text == "Stop")
             {

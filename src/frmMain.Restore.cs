@@ -156,17 +156,17 @@ namespace AldaRia
 			}
 		} //end btnCheckSingle_Click method
 
-		private void button1_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void btnClearWindow_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			this.lsvDiagnostics.Items.Clear();
-		} //end button1_Click method
+		} //end btnClearWindow_Click method
 
 		private void btnStop_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			m_bStop = true;
 		}
 
-		private void btnWriteDevices_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void btnWriteAllDevices_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			//Record the restore function
 			m_iFunction = 2;
@@ -340,7 +340,7 @@ namespace AldaRia
 							this.btnNext2.Enabled = true;
 							this.btnWriteAllDevices.Enabled = true;
 							this.m_strRestoreFileName = this.openFileDialog1.FileName;
-							// State 3 lets tabWriteWizard_SelectedIndexChanged allow the restore
+							// State 3 lets tbcWriteWizard_SelectedIndexChanged allow the restore
 							// tab.
 							this.m_iWriteWizardState = 3;
 							this.lblRestoreMessage2.Text = "You have successfully selected a file.  Click on the Next button to continue.";
@@ -405,7 +405,7 @@ namespace AldaRia
 			}
 		} //end btnNext_Click method
 
-		private void tabWriteWizard_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
+		private void tbcWriteWizard_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			//Check which tab we are going to and do the appropriate display for the panels within the tabs
 			switch (this.m_iWriteWizardState)
@@ -483,7 +483,7 @@ namespace AldaRia
 				this.btnNext4.Enabled = false;
 				break;
 			}
-		} //end tabWriteWizard_SelectedIndexChanged method
+		} //end tbcWriteWizard_SelectedIndexChanged method
 
 		/// <summary>
 		/// The count excludes the first line, which holds the serial number, so it equals the
@@ -780,7 +780,7 @@ namespace AldaRia
 			WriteAllDevices();
 		} //end btnBeginWriteAll_Click method
 
-		private void btnCancel3_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void btnCancel4_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			if (m_bInProgress)
 			{
@@ -803,7 +803,7 @@ namespace AldaRia
 				this.pnlMainMenu.Visible = true;
 				this.tbcWriteWizard.Hide();
 			}
-		} //end btnCancel3_Click method
+		} //end btnCancel4_Click method
 
 		private void btnCancel_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
@@ -817,7 +817,7 @@ namespace AldaRia
 			tbcWriteWizard.SelectedTab = tabSelectMux;
 		} //end btnBack2_Click method
 
-		private void btnBack3_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void btnBack4_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			this.lblBackupPanelStep1.Text = "Restore Wireless Mux - Step 3 of 4";
 			this.pnlBackup1.Top = 0;
@@ -829,6 +829,6 @@ namespace AldaRia
 			this.pnlBackup2.Visible = false;
 
 			tbcWriteWizard.SelectedTab = tabBackup;
-		} //end btnBack3_Click method
+		} //end btnBack4_Click method
 	}
 }

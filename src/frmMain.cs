@@ -95,7 +95,7 @@ namespace AldaRia
 		private System.Windows.Forms.MenuItem mnuRestore;
 		private System.Windows.Forms.MenuItem mnuAdd;
 		private System.Windows.Forms.MenuItem mnuRemove;
-		private System.Windows.Forms.MenuItem mnuDiagnostices;
+		private System.Windows.Forms.MenuItem mnuDiagnostics;
 		private System.Windows.Forms.MenuItem menuItem4;
 		private System.Windows.Forms.MenuItem menuReadAll;
 		private System.Windows.Forms.MenuItem menuItem5;
@@ -359,7 +359,7 @@ namespace AldaRia
 			this.mnuRestore = new System.Windows.Forms.MenuItem();
 			this.mnuAdd = new System.Windows.Forms.MenuItem();
 			this.mnuRemove = new System.Windows.Forms.MenuItem();
-			this.mnuDiagnostices = new System.Windows.Forms.MenuItem();
+			this.mnuDiagnostics = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
 			this.menuReadAll = new System.Windows.Forms.MenuItem();
 			this.menuItem5 = new System.Windows.Forms.MenuItem();
@@ -683,7 +683,7 @@ namespace AldaRia
 			this.btnClearWindow.TabIndex = 13;
 			this.btnClearWindow.Text = "Clear Window";
 			this.toolTip1.SetToolTip(this.btnClearWindow, "Clear all text from the above window");
-			this.btnClearWindow.Click += new System.EventHandler(this.button1_Click);
+			this.btnClearWindow.Click += new System.EventHandler(this.btnClearWindow_Click);
 			// 
 			// txtWaitTime
 			// 
@@ -850,7 +850,7 @@ namespace AldaRia
 																					   this.mnuRestore,
 																					   this.mnuAdd,
 																					   this.mnuRemove,
-																					   this.mnuDiagnostices});
+																					   this.mnuDiagnostics});
 			this.mnuActions.Text = "&Actions";
 			// 
 			// mnuBackup
@@ -885,13 +885,13 @@ namespace AldaRia
 			this.mnuRemove.Text = "R&emove";
 			this.mnuRemove.Click += new System.EventHandler(this.mnuRemove_Click);
 			// 
-			// mnuDiagnostices
+			// mnuDiagnostics
 			// 
-			this.dotNetMenuProvider1.SetDrawSpecial(this.mnuDiagnostices, true);
-			this.dotNetMenuProvider1.SetImageIndex(this.mnuDiagnostices, 5);
-			this.mnuDiagnostices.Index = 4;
-			this.mnuDiagnostices.Text = "&Diagnostics";
-			this.mnuDiagnostices.Click += new System.EventHandler(this.mnuDiagnostices_Click);
+			this.dotNetMenuProvider1.SetDrawSpecial(this.mnuDiagnostics, true);
+			this.dotNetMenuProvider1.SetImageIndex(this.mnuDiagnostics, 5);
+			this.mnuDiagnostics.Index = 4;
+			this.mnuDiagnostics.Text = "&Diagnostics";
+			this.mnuDiagnostics.Click += new System.EventHandler(this.mnuDiagnostics_Click);
 			// 
 			// menuItem4
 			// 
@@ -975,7 +975,7 @@ namespace AldaRia
 			this.tbcWriteWizard.Size = new System.Drawing.Size(576, 352);
 			this.tbcWriteWizard.TabIndex = 23;
 			this.tbcWriteWizard.Visible = false;
-			this.tbcWriteWizard.SelectedIndexChanged += new System.EventHandler(this.tabWriteWizard_SelectedIndexChanged);
+			this.tbcWriteWizard.SelectedIndexChanged += new System.EventHandler(this.tbcWriteWizard_SelectedIndexChanged);
 			// 
 			// tabSelectMux
 			// 
@@ -1453,7 +1453,7 @@ namespace AldaRia
 			this.btnBack4.Size = new System.Drawing.Size(75, 32);
 			this.btnBack4.TabIndex = 3;
 			this.btnBack4.Text = "<<Back";
-			this.btnBack4.Click += new System.EventHandler(this.btnBack3_Click);
+			this.btnBack4.Click += new System.EventHandler(this.btnBack4_Click);
 			// 
 			// btnCancel4
 			// 
@@ -1464,7 +1464,7 @@ namespace AldaRia
 			this.btnCancel4.TabIndex = 2;
 			this.btnCancel4.Text = "Return to Main Menu";
 			this.toolTip1.SetToolTip(this.btnCancel4, "Exit the restore and return to the main menu");
-			this.btnCancel4.Click += new System.EventHandler(this.btnCancel3_Click);
+			this.btnCancel4.Click += new System.EventHandler(this.btnCancel4_Click);
 			// 
 			// btnBeginWriteAll
 			// 
@@ -1645,7 +1645,7 @@ namespace AldaRia
 			this.btnClearStopSearch.TabIndex = DEVICE_RETRY_COUNT;
 			this.btnClearStopSearch.Text = "Stop";
 			this.toolTip1.SetToolTip(this.btnClearStopSearch, "Stop/Start the search");
-			this.btnClearStopSearch.Click += new System.EventHandler(this.button2_Click);
+			this.btnClearStopSearch.Click += new System.EventHandler(this.btnClearStopSearch_Click);
 			// 
 			// btnCancelClear1
 			// 
@@ -2560,7 +2560,7 @@ namespace AldaRia
 			this.btnWriteAllDevices.Size = new System.Drawing.Size(88, 72);
 			this.btnWriteAllDevices.TabIndex = 42;
 			this.btnWriteAllDevices.TabStop = false;
-			this.btnWriteAllDevices.Click += new System.EventHandler(this.btnWriteDevices_Click);
+			this.btnWriteAllDevices.Click += new System.EventHandler(this.btnWriteAllDevices_Click);
 			this.btnWriteAllDevices.MouseEnter += new System.EventHandler(this.btnWriteAllDevices_MouseEnter);
 			this.btnWriteAllDevices.MouseLeave += new System.EventHandler(this.btnWriteAllDevices_MouseLeave);
 			// 

@@ -19,7 +19,7 @@ namespace RX900UT.Tests
 			{
 				using (App app = new App())
 				{
-					app.Menu("mnuDiagnostices");
+					app.Menu("mnuDiagnostics");
 					ListView list = app.Get<ListView>("lsvDiagnostics");
 					app.Click("btnDiagSearch");
 					Assert.Equal(new[] { "12", "5" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -57,7 +57,7 @@ namespace RX900UT.Tests
 			{
 				using (App app = new App(port: port))
 				{
-					app.Menu("mnuDiagnostices");
+					app.Menu("mnuDiagnostics");
 					app.Click("btnDiagSearch");
 					Assert.Equal(warnings, app.Boxes.Count(b => b.Contains("not a valid comm port")));
 					ListViewItem row = Assert.Single(app.Get<ListView>("lsvDiagnostics").Items.Cast<ListViewItem>());
@@ -108,7 +108,7 @@ namespace RX900UT.Tests
 					Assert.Null(App.Open<frmCommSettings>());
 					Assert.Equal("19200", new ConfigIni().GetINIValue(app.Ini, "Comm", "Baud"));
 
-					app.Menu("mnuDiagnostices");
+					app.Menu("mnuDiagnostics");
 					app.Get<NumericUpDown>("nudAddress").Value = 5;
 					app.Click("btnChkConn");
 					Assert.Equal("19200,E,8,1", app.Get<AxMSComm>("axMSComm1").Settings);
