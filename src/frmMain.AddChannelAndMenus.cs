@@ -32,16 +32,16 @@ namespace AldaRia
 		private void btnAddTransmitterNow_Click(object sender, System.EventArgs e)
 		{
 			int iChannel;
-			int intAddressCounter;
+			int intChannelNumber;
 			byte bytChanHi;
 			byte bytChanLo;
 
-			string strAuditMessage = "";
+			string strTransID = "";
 			string strMessage = "";
 
 			// Four two-character hex pairs of the transmitter ID, each written as one byte of the
 			// device record.
-			string [] strBackupXIDBytes = new string[4];
+			string [] strTransIDBytes = new string[4];
 			
 
 			if (txtAddTransChan.Text.Length == 0)
@@ -55,7 +55,7 @@ namespace AldaRia
 			iChannel = (int)Conversion.Val(txtAddTransChan.Text);
 			// Conversion.Val reads only the leading digits, so "12abc" gives 12 and text with no
 			// digits gives 0. Zero falls below 1 and is rejected here.
-			if (iChannel < 1 || iChannel > (int)NUM_DEVICES)
+			if (iChannel < 1 || iChannel > NUM_DEVICES)
 			{
 				MessageBox.Show(this, "The channel number is invalid.  Please enter a channel number "
 					+ "between 1 and " + NUM_DEVICES + ".", 
@@ -67,7 +67,7 @@ namespace AldaRia
 			iChannel -= 1;
 
 			// Save the transmitter ID.
-			strAuditMessage = txtAddTransID.Text;
+			strTransID = txtAddTransID.Text;
 
 			// Now check for duplicate channel entries.  A channel is a duplicate if it 
 			// exists in the memChannels data structure.
@@ -88,7 +88,7 @@ namespace AldaRia
 				return;
 
 			// Now check for a duplicate transmitter ID.
-			if (memCheckForTransmitter(strAuditMessage) == true)
+			if (memCheckForTransmitter(strTransID) == true)
 				return;
 				
 
@@ -99,16 +99,16 @@ namespace AldaRia
 			// The "&H" prefix makes Conversion.Val read each pair as hex. For example, ID
 			// "1A2B3C4D" gives the bytes 0x1A, 0x2B, 0x3C and 0x4D. Substring needs at least 8
 			// characters, which CheckTransmitterID has already checked.
-			strBackupXIDBytes[0] = "&H" + txtAddTransID.Text.Substring(0,2);
-			strBackupXIDBytes[1] = "&H" + txtAddTransID.Text.Substring(2,2);
-			strBackupXIDBytes[2] = "&H" + txtAddTransID.Text.Substring(4,2);
-			strBackupXIDBytes[3] = "&H" + txtAddTransID.Text.Substring(6,2);
+			strTransIDBytes[0] = "&H" + txtAddTransID.Text.Substring(0,2);
+			strTransIDBytes[1] = "&H" + txtAddTransID.Text.Substring(2,2);
+			strTransIDBytes[2] = "&H" + txtAddTransID.Text.Substring(4,2);
+			strTransIDBytes[3] = "&H" + txtAddTransID.Text.Substring(6,2);
 
 			m_stcDeviceInfo.bytChannelStatus = 0;
-			m_stcDeviceInfo.bytDeviceID		 = (byte) Conversion.Val(strBackupXIDBytes[0]);
-			m_stcDeviceInfo.bytTransIDHigh	 = (byte) Conversion.Val(strBackupXIDBytes[1]);
-			m_stcDeviceInfo.bytTransIDMid	 = (byte) Conversion.Val(strBackupXIDBytes[2]);
-			m_stcDeviceInfo.bytTransIDLo	 = (byte) Conversion.Val(strBackupXIDBytes[3]);
+			m_stcDeviceInfo.bytDeviceID		 = (byte) Conversion.Val(strTransIDBytes[0]);
+			m_stcDeviceInfo.bytTransIDHigh	 = (byte) Conversion.Val(strTransIDBytes[1]);
+			m_stcDeviceInfo.bytTransIDMid	 = (byte) Conversion.Val(strTransIDBytes[2]);
+			m_stcDeviceInfo.bytTransIDLo	 = (byte) Conversion.Val(strTransIDBytes[3]);
 			m_stcDeviceInfo.bytProdTypeID	 = 0;
 			m_stcDeviceInfo.bytStatus1		 = 0;
 			m_stcDeviceInfo.bytStatus0		 = 0;
@@ -120,7 +120,7 @@ namespace AldaRia
 			m_stcDeviceInfo.bytLowBattLo	 = 0;			
 
 			// Send the move device registrations to the MUX.
-			// intReply gets returned from SendOpCode
+			// intReply gets returned from SendWriteDevice
 			int intReply = 1;
 			// Repeats the write until SendWriteDevice returns 0. Setting m_bStop is the only other
 			// way out of this loop.
@@ -136,26 +136,24 @@ namespace AldaRia
 			if (intReply != 0)
 				return;
 
-			// Set the Audit File.
-			AuditFile auditFile = m_cAuditFile;
+			// Write the audit line.
 			// Reads the first checked mux in lsvAddTransmitter, so at least one item must be
 			// checked when this runs.
-			auditFile.Write("Channel Added: " + lsvAddTransmitter.CheckedItems[0].SubItems[2].Text + 
+			m_cAuditFile.Write("Channel Added: " + lsvAddTransmitter.CheckedItems[0].SubItems[2].Text + 
 				" " + (iChannel + 1).ToString() + " " + txtAddTransID.Text);
 	
-			// Set the value of intAddressCounter to the value of the channel; the
-			// index 1 member of the Device array for the selected mux.
-			intAddressCounter = (int) (((bytChanHi << 8) & 0xFF00) + bytChanLo) + 1;
+			// Set the value of intChannelNumber to the value of the channel, counted from 1.
+			intChannelNumber = ((bytChanHi << 8) & 0xFF00) + bytChanLo + 1;
 
 			// Tell the user which channel we just configured.
 			lblAddMessage2.Text = "Channel registration successfully written: Mux # " 
-				+ m_iAddress + " Channel #" + intAddressCounter;
+				+ m_iAddress + " Channel #" + intChannelNumber;
 			txtAddTransChan.Text = "";
 			txtAddTransID.Text = "";
 			btnAddTransmitterNow.Enabled = false;
 
 			// Add the transmitter to the database.
-			memAddTransmitter(strAuditMessage, intAddressCounter - 1);
+			memAddTransmitter(strTransID, intChannelNumber - 1);
 		} 
 
 		//

@@ -708,20 +708,20 @@ namespace AldaRia
                 m_iBackupWizardState = 2;
                 // Checked rows are backed up one after another in list order. Navigation and the
                 // list stay locked during this, and nothing here unlocks them.
-                var iNumberOfPorts = lsvBackup2.CheckedItems.Count;
-                if (iNumberOfPorts != 0)
+                var iNumberOfMuxes = lsvBackup2.CheckedItems.Count;
+                if (iNumberOfMuxes != 0)
                 {
                     btnBackupNext2.Enabled = false;
                     btnBackupBack2.Enabled = false;
                     lsvBackup2.Enabled = false;
-                    for (var i = 0; i < iNumberOfPorts; i++)
+                    for (var i = 0; i < iNumberOfMuxes; i++)
                     {
                         // Column 0 holds the bus address as text. Conversion.Val returns 0 for
                         // non-numeric text, and the byte cast truncates it.
                         var bytAddress = (byte)(Conversion.Val(lsvBackup2.CheckedItems[i].SubItems[0].Text));
-                        var strVersion = lsvBackup2.CheckedItems[i].SubItems[1].Text;
-                        var strID = lsvBackup2.CheckedItems[i].SubItems[2].Text;
-                        BackupDevices(bytAddress, m_strPartNum, strVersion, strID);
+                        var strDeviceType = lsvBackup2.CheckedItems[i].SubItems[1].Text;
+                        var strSerialNum = lsvBackup2.CheckedItems[i].SubItems[2].Text;
+                        BackupDevices(bytAddress, m_strPartNum, strDeviceType, strSerialNum);
                     }
                 }
                 else

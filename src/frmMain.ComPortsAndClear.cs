@@ -17,10 +17,10 @@ namespace AldaRia
             int j;
             int a;
             double dblDivide;
-            string status = "";
-            string status2 = "";
-            string status3 = "";
-            string fwrevision = "";
+            string strPart = "";
+            string strSerial = "";
+            string strMfg = "";
+            string strVersion = "";
 
             try
             {
@@ -77,7 +77,7 @@ namespace AldaRia
                             continue;
                         }
 
-                        a = IsWirelessDevice((byte)i, ref status, ref status2, ref status3, ref fwrevision);
+                        a = IsWirelessDevice((byte)i, ref strPart, ref strSerial, ref strMfg, ref strVersion);
                         // Result 1 lists the mux in black and result 2 in red; 0 and any other
                         // value are skipped.
                         if (a == 0)
@@ -90,8 +90,8 @@ namespace AldaRia
                             // addresses are skipped.
                             lsvRestoreMuxes.Items.Add(i.ToString());
                             lsvRestoreMuxes.Items[j].SubItems.Add("Wireless Mux");
-                            lsvRestoreMuxes.Items[j].SubItems.Add(status2);
-                            lsvRestoreMuxes.Items[j].SubItems.Add(fwrevision);
+                            lsvRestoreMuxes.Items[j].SubItems.Add(strSerial);
+                            lsvRestoreMuxes.Items[j].SubItems.Add(strVersion);
                             lsvRestoreMuxes.Items[j].ForeColor = System.Drawing.Color.Black;
                             j++;
                             continue;
@@ -100,8 +100,8 @@ namespace AldaRia
                         {
                             lsvRestoreMuxes.Items.Add(i.ToString());
                             lsvRestoreMuxes.Items[j].SubItems.Add("Wireless Mux");
-                            lsvRestoreMuxes.Items[j].SubItems.Add(status2);
-                            lsvRestoreMuxes.Items[j].SubItems.Add(fwrevision);
+                            lsvRestoreMuxes.Items[j].SubItems.Add(strSerial);
+                            lsvRestoreMuxes.Items[j].SubItems.Add(strVersion);
                             lsvRestoreMuxes.Items[j].ForeColor = System.Drawing.Color.Red;
                             j++;
                             continue;
@@ -284,15 +284,13 @@ namespace AldaRia
             int c;
             int i;
             int j;
-            int k;
-            int l;
-            int m;
+            int iMuxCount;
+            int iRow;
+            int iAddress;
             int n;
-            string strHndlTran = "";
-            string strSN = "";
-            string strGroup = "";
+            string strTransID = "";
+            string strDeviceID = "";
             string strHex = "";
-            string hex;
             bool bStopped;
             
             try
@@ -319,18 +317,18 @@ namespace AldaRia
                 m_bInProgress = true;
                 
                 // get the number of muxes selected to clear
-                k = lsvClearMuxes.CheckedItems.Count;
-                if (k != 0)
+                iMuxCount = lsvClearMuxes.CheckedItems.Count;
+                if (iMuxCount != 0)
                 {
                     btnBackupNext2.Enabled = false;
                     btnBackupBack2.Enabled = false;
 
                     // clear all the channels from the muxes they selected
-                    for (i = 0; i < k; i++)
+                    for (i = 0; i < iMuxCount; i++)
                     {
                         // The mux address comes from the first column of the checked row and is
                         // truncated to a byte.
-                        m = (byte)Conversion.Val(lsvClearMuxes.CheckedItems[i].SubItems[0].Text);
+                        iAddress = (byte)Conversion.Val(lsvClearMuxes.CheckedItems[i].SubItems[0].Text);
 
                         // check our stop button state
                         if (m_bStop == true)
@@ -340,7 +338,7 @@ namespace AldaRia
                         
                         pgbClear2.Minimum = 0;
                         pgbClear2.Maximum = NUM_DEVICES;
-                        l = lsvTransmitters.Items.Count;
+                        iRow = lsvTransmitters.Items.Count;
                         // loop for all the devices on this mux
                         for (j = 1; j <= NUM_DEVICES; j++)
                         {                                
@@ -365,11 +363,10 @@ namespace AldaRia
                             {
                                 break;
                             }
-                            lblClearMessage2.Text = "Reading Wireless Mux # " + m + " Channel #" + j;                        
+                            lblClearMessage2.Text = "Reading Wireless Mux # " + iAddress + " Channel #" + j;                        
 
                             // send the read device command and wait for a response
                             // clear the return string just in case we're retrying
-                            m_strDeviceInput = "";
                             m_strDeviceInput = "";
 
                             // initialize our retry count
@@ -386,7 +383,7 @@ namespace AldaRia
                                 
                                 // Channel j is shown from 1, but the device counts from 0, so j -
                                 // 1 is sent.
-                                SendReadDevice((byte)m, j - 1);
+                                SendReadDevice((byte)iAddress, j - 1);
 
                                 // increment our retry count
                                 if (c == DEVICE_RETRY_COUNT)
@@ -407,55 +404,48 @@ namespace AldaRia
                             }
 
 
-                            strHndlTran = "";
-                            strGroup = "";
-                            strSN = "";
+                            strDeviceID = "";
+                            strTransID = "";
                             strHex = "";
                             n = 0;
 
-                            // Each reply byte goes into strHndlTran as a decimal number. Byte 9 is
-                            // the group, and bytes 10 to 12 form the serial number.
-                            foreach (char c1 in m_strDeviceInput.ToCharArray())
+                            // Byte 9 is the device ID, and bytes 10 to 12 form the transmitter ID.
+                            foreach (char c1 in m_strDeviceInput)
                             {
-                                strHndlTran += Conversion.Int(Strings.Asc(c1));
-                                strHndlTran += " ";
-
                                 if (n == 9)
                                 {
-                                    strGroup += Conversion.Int(Strings.Asc(c1));
+                                    strDeviceID += Conversion.Int(Strings.Asc(c1));
                                 }
 
                                 if (n >= 10 && n <= 12)
                                 {
-                                    // Each serial byte is two upper-case hex digits, zero-padded.
+                                    // Each ID byte is two upper-case hex digits, zero-padded.
                                     // For example, bytes 0x0A, 0x3F, 0x05 give "0A3F05".
                                     strHex = Conversion.Hex(Strings.Asc(c1));
                                     if (strHex.Length == 1)
                                     {
-                                        strSN += "0";
+                                        strTransID += "0";
                                     }
-                                    strSN += strHex;
+                                    strTransID += strHex;
                                 }
 
                                 n++;
                             }
 
                             // check to see if we have a device
-                            hex = "FFFFFF";
-                            // A serial of FFFFFF marks an empty channel, and an empty serial means
+                            // An ID of FFFFFF marks an empty channel, and an empty ID means
                             // no reply was parsed; neither is listed.
-                            if (strSN != hex && strSN != "")
+                            if (strTransID != "FFFFFF" && strTransID != "")
                             {
-                                strHex = j.ToString();
-                                lsvTransmitters.Items.Add(m.ToString());
-                                // l counts the rows listed so far, for every mux, so it indexes the
+                                lsvTransmitters.Items.Add(iAddress.ToString());
+                                // iRow counts the rows listed so far, for every mux, so it indexes the
                                 // row just added.
-                                lsvTransmitters.Items[l].SubItems.Add((strHex));
-                                // The group is decimal and padded to two digits in front of the
-                                // serial. For example, group 7 with serial 0A3F05 shows as
+                                lsvTransmitters.Items[iRow].SubItems.Add(j.ToString());
+                                // The device ID is decimal and padded to two digits in front of the
+                                // transmitter ID. For example, device ID 7 with 0A3F05 shows as
                                 // "070A3F05".
-                                lsvTransmitters.Items[l].SubItems.Add((strGroup.PadLeft(2, '0') + strSN));
-                                l++;
+                                lsvTransmitters.Items[iRow].SubItems.Add(strDeviceID.PadLeft(2, '0') + strTransID);
+                                iRow++;
                             }
                         }
                     }
@@ -553,11 +543,11 @@ namespace AldaRia
             int i;
             int j;
             int k = 0;
-            int l = 0;
-            byte b = 0;
+            int iRetryCount = 0;
+            byte bytAddress = 0;
 
-            byte e = 0;
-            byte f = 0;
+            byte bytChannelLow = 0;
+            byte bytChannelHigh = 0;
 
             try
             {
@@ -607,13 +597,13 @@ namespace AldaRia
                             c = (pgbClear2.Value * 100) / (k + 1);
                             lblClearProgressComplete2.Text = c + "% Complete";
                                                     
-                            // clear the group numbers
-                            b = (byte)Conversion.Val(lsvTransmitters.CheckedItems[0].SubItems[0].Text);
+                            // get the mux address
+                            bytAddress = (byte)Conversion.Val(lsvTransmitters.CheckedItems[0].SubItems[0].Text);
 
                             // get the channel to clear
                             c = ((int)Conversion.Val(lsvTransmitters.CheckedItems[0].SubItems[1].Text)-1);
-                            f = (byte)((c & 0xFF00) >> 8);
-                            e = (byte)(c & 0xFF);
+                            bytChannelHigh = (byte)((c & 0xFF00) >> 8);
+                            bytChannelLow = (byte)(c & 0xFF);
 
                             // clearing the channel involves sending channel information, then deleting the channel number in the devices eeprom
                             // then send the transmitter information with hex value 0
@@ -622,12 +612,12 @@ namespace AldaRia
                             m_strSend = "";
                             m_strSend += Strings.Chr(22);
                             m_strSend += Strings.Chr(22);
-                            BuildMessage(b);            // group address
+                            BuildMessage(bytAddress);            // mux address
                             BuildMessage(4);       // message size
                             BuildMessage(138);       // command to clear
                             BuildMessage(18);      // hi byte is a 18
-                            BuildMessage(f);
-                            BuildMessage(e);
+                            BuildMessage(bytChannelHigh);
+                            BuildMessage(bytChannelLow);
                             // Two's complement of the low byte, so the checksum plus that byte is
                             // 0 mod 256. For example, 0x9C gives 0x64, and 0x9C + 0x64 = 0x100.
                             m_bytCkSum = (byte)(~(m_bytCkSum & 0xFF) + 1);
@@ -637,7 +627,7 @@ namespace AldaRia
                             
                             // try to clear it until it works
                             m_strDeviceInput = "";
-                            l = 0;
+                            iRetryCount = 0;
                             // Any non-empty reply counts as success; the contents are not checked.
                             while (m_strDeviceInput == "")
                             {
@@ -650,14 +640,14 @@ namespace AldaRia
                                 }				
                        
                                 // increment our retry count
-                                if (l == DEVICE_RETRY_COUNT)
+                                if (iRetryCount == DEVICE_RETRY_COUNT)
                                 {
                                     lblClearMessage2.ForeColor = System.Drawing.Color.Red;
                                     m_cAuditFile.Write("Comm Error during Clear Channel");
                                     lblClearMessage2.Text = "There is a problem communicating with the device.  Please check all connections.";
                                     break;
                                 }
-                                l++;
+                                iRetryCount++;
                             }
                             lblClearMessage2.ForeColor = System.Drawing.Color.Black;
 
@@ -893,17 +883,17 @@ namespace AldaRia
 
         private void btnBeginBackup_Click(object sender, System.EventArgs e)
         {
-            string strPartNum;
             string strSerialNum;
+            string strDeviceType;
 
             // have to do this so we don't get in trouble when we change threads
             m_iBackupWizardState = 2;
 
-            // 1 restore, 2 configure, 3 clear, 5 transmitters. Any other value, such as
+            // 1 backup, 2 restore, 3 clear, 5 add. Any other value, such as
             // diagnostics (4), returns without doing anything.
             switch (m_iFunction)
             {
-                case 1:     // restore
+                case 1:     // backup
                     pnlBackup2.Parent = tabBackupMuxes;
 
                     btnBackupBack2.Visible = false;
@@ -913,7 +903,7 @@ namespace AldaRia
 
                     SearchForDevicesToBackup();
                     break;
-                case 2:     // configure
+                case 2:     // restore
                     pnlBackup2.Parent = tabBackup;
                     btnBackupBack2.Visible = true;
                     btnBackupBack2.Enabled = false;
@@ -924,12 +914,12 @@ namespace AldaRia
 
                     // This needs a checked row in the list for the current function; with none
                     // checked, CheckedItems[0] throws.
-                    strSerialNum = lsvRestoreMuxes.CheckedItems[0].SubItems[1].Text;
-                    strPartNum = lsvRestoreMuxes.CheckedItems[0].SubItems[2].Text;
+                    strDeviceType = lsvRestoreMuxes.CheckedItems[0].SubItems[1].Text;
+                    strSerialNum = lsvRestoreMuxes.CheckedItems[0].SubItems[2].Text;
                     
                     // The mux address and part number come from the fields, not from the selected
                     // row. The row's second and third columns are passed as extra arguments.
-                    BackupDevices((byte)m_iAddress, m_strPartNum, strSerialNum, strPartNum);
+                    BackupDevices((byte)m_iAddress, m_strPartNum, strDeviceType, strSerialNum);
                     break;
                 case 3:     // clear muxes
                     pnlBackup2.Parent = tabClearBackup;
@@ -941,12 +931,12 @@ namespace AldaRia
                     btnBackupPrint.Visible = false;
                     btnBackupPrint.Enabled = false;
 
-                    strSerialNum = lsvClearMuxes.CheckedItems[0].SubItems[1].Text;
-                    strPartNum = lsvClearMuxes.CheckedItems[0].SubItems[2].Text;
+                    strDeviceType = lsvClearMuxes.CheckedItems[0].SubItems[1].Text;
+                    strSerialNum = lsvClearMuxes.CheckedItems[0].SubItems[2].Text;
 
-                    BackupDevices((byte)m_iAddress, m_strPartNum, strSerialNum, strPartNum);
+                    BackupDevices((byte)m_iAddress, m_strPartNum, strDeviceType, strSerialNum);
                     break;
-                case 5:     // transmitters
+                case 5:     // add
                     pnlBackup2.Parent = tabAddTrans2;
 
                     btnBackupBack2.Visible = true;
@@ -956,10 +946,10 @@ namespace AldaRia
                     btnBackupPrint.Visible = false;
                     btnBackupPrint.Enabled = false;
 
-                    strSerialNum = lsvAddTransmitter.CheckedItems[0].SubItems[1].Text;
-                    strPartNum = lsvAddTransmitter.CheckedItems[0].SubItems[2].Text;
+                    strDeviceType = lsvAddTransmitter.CheckedItems[0].SubItems[1].Text;
+                    strSerialNum = lsvAddTransmitter.CheckedItems[0].SubItems[2].Text;
 
-                    BackupDevices((byte)m_iAddress, m_strPartNum, strSerialNum, strPartNum);
+                    BackupDevices((byte)m_iAddress, m_strPartNum, strDeviceType, strSerialNum);
                     break;
 
                 default:

@@ -194,27 +194,27 @@ namespace AldaRia
         /// </summary>
         private void frmMain_Closing(object sender, CancelEventArgs e)
         {
-            string @string = "";
+            string strMessage = "";
             if ((this.m_bInProgress == true) && (this.pnlBackup2.Visible == true))
             {
-                @string = "You are currently backing up a device.\nIf you cancel now, your system will not be backed up.\nDo you wish to cancel the backup and exit?";
+                strMessage = "You are currently backing up a device.\nIf you cancel now, your system will not be backed up.\nDo you wish to cancel the backup and exit?";
             }
             else
             {
                 if ((this.m_bInProgress == true) && (this.m_iFunction == 2))
                 {
-                    @string = "You are currently restoring a device.\nCanceling now could have unpredictable effects on your system.\nDo you wish to cancel the restore and exit?";
+                    strMessage = "You are currently restoring a device.\nCanceling now could have unpredictable effects on your system.\nDo you wish to cancel the restore and exit?";
                 }
                 else
                 {
                     if ((this.m_bInProgress == true) && (this.m_iFunction == 3) && (this.m_bClearComplete == false))
                     {
-                        @string = "You are currently clearing a device.\nCanceling now could have unpredictable effects on you system.\nDo you wish to cancel the clear device and exit?";
+                        strMessage = "You are currently clearing a device.\nCanceling now could have unpredictable effects on you system.\nDo you wish to cancel the clear device and exit?";
                     }
                 }
             }
             // Answering No cancels the close. Any other path lets the form close.
-            if (@string != "" && MessageBox.Show(this, @string, "RX900 Utility", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (strMessage != "" && MessageBox.Show(this, strMessage, "RX900 Utility", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
             {
                 e.Cancel = true;
             }
@@ -253,7 +253,7 @@ namespace AldaRia
         private void btnDiagSearch_Click(object sender, EventArgs e)
         {
             int i, iCount;
-            string strMuxID = "", strManID = "", strBackupFile = "", strVersion = "";
+            string strPart = "", strSerial = "", strVersion = "", strMfg = "";
             try
             {
                 lblDiagnosticsMessage.ForeColor = Color.Black;
@@ -276,7 +276,7 @@ namespace AldaRia
                         // Return codes: 0 means no mux at this address, 1 means a mux with
                         // acceptable firmware, and 2 means a mux whose firmware version is not
                         // accepted.
-                        switch (IsWirelessDevice((byte)(i), ref strMuxID, ref strManID, ref strVersion, ref strBackupFile))
+                        switch (IsWirelessDevice((byte)(i), ref strPart, ref strSerial, ref strMfg, ref strVersion))
                         {
                             case 0:
                                 break;
@@ -287,14 +287,14 @@ namespace AldaRia
                                 // Strings.Mid is 1-based. This takes the 5 characters starting at
                                 // position 21 of the last device reply held in m_strDeviceInput,
                                 // which is used as the version text.
-                                this.lsvDiagnostics.Items[0].SubItems.Add("Wireless Mux " + strManID + " V" + Strings.Mid(m_strDeviceInput, 21, 5));
+                                this.lsvDiagnostics.Items[0].SubItems.Add("Wireless Mux " + strSerial + " V" + Strings.Mid(m_strDeviceInput, 21, 5));
                                 this.lsvDiagnostics.Items[0].ForeColor = Color.Black;
                                 iCount++;
                                 break;
                             case 2:
                                 //The mux does not have the version we are looking for...
                                 this.lsvDiagnostics.Items.Insert(0, i.ToString());
-                                this.lsvDiagnostics.Items[0].SubItems.Add("Wireless Mux " + strManID + " V" + Strings.Mid(m_strDeviceInput, 21, 5));
+                                this.lsvDiagnostics.Items[0].SubItems.Add("Wireless Mux " + strSerial + " V" + Strings.Mid(m_strDeviceInput, 21, 5));
                                 this.lsvDiagnostics.Items[0].ForeColor = Color.Red;
                                 iCount++;
                                 break;
@@ -397,15 +397,15 @@ namespace AldaRia
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            string @string = "", rString = "";
+            string strFirstRun = "", strPortName = "";
             // Shown first so Left, Top, Width and Height are the real on-screen values when the
             // setup form is centred on it.
             this.Show();
             // The setup form opens only when FirstRun is exactly "True". The flag is written back
             // as "False" right after the form is shown, not when setup finishes, so closing setup
             // early does not bring it back.
-            @string = this.m_ConfigIni.GetINIValue(this.m_ConfigIni.m_strConfigIni, "Application", "FirstRun");
-            if (@string == "True")
+            strFirstRun = this.m_ConfigIni.GetINIValue(this.m_ConfigIni.m_strConfigIni, "Application", "FirstRun");
+            if (strFirstRun == "True")
             {
                 frmSetup frm = new frmSetup(this);
                 // The main form is disabled so the non-modal setup form behaves like a modal one.
@@ -445,10 +445,10 @@ namespace AldaRia
                 string[] values = rk.GetValueNames();
                 foreach (string s in values)
                 {
-                     rString = "";
-                    rString = rk.GetValue(s.ToString()).ToString();
+                     strPortName = "";
+                    strPortName = rk.GetValue(s.ToString()).ToString();
                     // Only COM1 to COM8 have menu items. Any higher port is ignored.
-                    switch (rString)
+                    switch (strPortName)
                     {
                         case "COM1":
                             this.menuCom1.Enabled = true;
@@ -494,7 +494,7 @@ namespace AldaRia
 
         public bool IsPortValid(short iPort)
         {
-            bool rBool = true;
+            bool bValid = true;
             // The port is closed first because MSComm will not accept a new CommPort while a port
             // is open.
             if(this.axMSComm1.PortOpen == true)
@@ -510,9 +510,9 @@ namespace AldaRia
             }
             catch 
             {
-                rBool = false;
+                bValid = false;
             }
-            return (rBool);
+            return (bValid);
         }
 
         public void SetCommChecked(string strPort)
@@ -561,7 +561,7 @@ namespace AldaRia
         private void SearchForDevicesToAdd()
         {
             int i, j, k;
-            string strMuxID = "", strManID = "", strBackupFile = "", strVersion = "";
+            string strPart = "", strSerial = "", strVersion = "", strMfg = "";
             try
             {
                 // m_bInProgress is set for the whole search, so the add wizard refuses to leave
@@ -604,7 +604,7 @@ namespace AldaRia
                         lblAddMessage1.Text = "Searching for Wireless Muxes - Please Wait.  Reading Device # " + i;
                         if (i != 22)
                         {
-                            switch (IsWirelessDevice((byte)(i), ref strMuxID, ref strManID, ref strVersion, ref strBackupFile))
+                            switch (IsWirelessDevice((byte)(i), ref strPart, ref strSerial, ref strMfg, ref strVersion))
                             {
                                 case 0:
                                     break;
@@ -613,8 +613,8 @@ namespace AldaRia
                                     // far, is the index of the new row.
                                     this.lsvAddTransmitter.Items.Add(i.ToString());
                                     this.lsvAddTransmitter.Items[k].SubItems.Add("Wireless Mux");
-                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strManID);
-                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strBackupFile);
+                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strSerial);
+                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strVersion);
                                     this.lsvAddTransmitter.Items[k].ForeColor = Color.Black;
                                     k++;
                                     break;
@@ -622,8 +622,8 @@ namespace AldaRia
                                     //The mux does not have the version we are looking for...
                                     this.lsvAddTransmitter.Items.Add(i.ToString());
                                     this.lsvAddTransmitter.Items[k].SubItems.Add("Wireless Mux");
-                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strManID);
-                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strBackupFile);
+                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strSerial);
+                                    this.lsvAddTransmitter.Items[k].SubItems.Add(strVersion);
                                     this.lsvAddTransmitter.Items[k].ForeColor = Color.Red;
                                     k++;
                                     break;

@@ -417,9 +417,9 @@ namespace AldaRia
             int x;
             int iCount = 0;
             string strPart = "";
-            string strDeviceType = "";
-            string strSerialNum = "";
-            string strProdTypeID = "";
+            string strSerial = "";
+            string strMfg = "";
+            string strVersion = "";
 
             try
             {
@@ -461,7 +461,7 @@ namespace AldaRia
                         // Address 22 is never polled during the scan.
                         if (p != 22)
                         {
-                            x = IsWirelessDevice((byte)p, ref strPart, ref strDeviceType, ref strSerialNum, ref strProdTypeID);
+                            x = IsWirelessDevice((byte)p, ref strPart, ref strSerial, ref strMfg, ref strVersion);
                             switch (x)
                             {
                                 case 0:
@@ -472,8 +472,8 @@ namespace AldaRia
                                     // a good device
                                     lsvBackup2.Items.Add(p.ToString());
                                     lsvBackup2.Items[iCount].SubItems.Add("Wireless Mux");
-                                    lsvBackup2.Items[iCount].SubItems.Add(strDeviceType);
-                                    lsvBackup2.Items[iCount].SubItems.Add(strProdTypeID);
+                                    lsvBackup2.Items[iCount].SubItems.Add(strSerial);
+                                    lsvBackup2.Items[iCount].SubItems.Add(strVersion);
                                     lsvBackup2.Items[iCount].ForeColor = System.Drawing.Color.Black;
                                     iCount++;
                                     break;
@@ -482,8 +482,8 @@ namespace AldaRia
                                     // a device, not wireless
                                     lsvBackup2.Items.Add(p.ToString());
                                     lsvBackup2.Items[iCount].SubItems.Add("Wireless Mux");
-                                    lsvBackup2.Items[iCount].SubItems.Add(strDeviceType);
-                                    lsvBackup2.Items[iCount].SubItems.Add(strProdTypeID);
+                                    lsvBackup2.Items[iCount].SubItems.Add(strSerial);
+                                    lsvBackup2.Items[iCount].SubItems.Add(strVersion);
                                     lsvBackup2.Items[iCount].ForeColor = System.Drawing.Color.Red;
                                     iCount++;
                                     break;
@@ -529,9 +529,9 @@ namespace AldaRia
             int x;
             int iCount = 0;
             string strPart = "";
-            string strDeviceType = "";
-            string strSerialNum = "";
-            string strProdTypeID = "";
+            string strSerial = "";
+            string strMfg = "";
+            string strVersion = "";
 
 
             try
@@ -571,7 +571,7 @@ namespace AldaRia
 
                         if (p != 22)
                         {
-                            x = this.IsWirelessDevice((byte)p, ref strPart, ref strDeviceType, ref strSerialNum, ref strProdTypeID);
+                            x = this.IsWirelessDevice((byte)p, ref strPart, ref strSerial, ref strMfg, ref strVersion);
                             switch (x)
                             {
                                 case 0:
@@ -582,8 +582,8 @@ namespace AldaRia
                                     // a good device
                                     lsvClearMuxes.Items.Add(p.ToString());
                                     lsvClearMuxes.Items[iCount].SubItems.Add("Wireless Mux");
-                                    lsvClearMuxes.Items[iCount].SubItems.Add(strDeviceType);
-                                    lsvClearMuxes.Items[iCount].SubItems.Add(strProdTypeID);
+                                    lsvClearMuxes.Items[iCount].SubItems.Add(strSerial);
+                                    lsvClearMuxes.Items[iCount].SubItems.Add(strVersion);
                                     lsvClearMuxes.Items[iCount].ForeColor = System.Drawing.Color.Black;
                                     iCount++;
                                     break;
@@ -592,8 +592,8 @@ namespace AldaRia
                                     // a device, not wireless
                                     lsvClearMuxes.Items.Add(p.ToString());
                                     lsvClearMuxes.Items[iCount].SubItems.Add("Wireless Mux");
-                                    lsvClearMuxes.Items[iCount].SubItems.Add(strDeviceType);
-                                    lsvClearMuxes.Items[iCount].SubItems.Add(strProdTypeID);
+                                    lsvClearMuxes.Items[iCount].SubItems.Add(strSerial);
+                                    lsvClearMuxes.Items[iCount].SubItems.Add(strVersion);
                                     lsvClearMuxes.Items[iCount].ForeColor = System.Drawing.Color.Red;
                                     iCount++;
                                     break;
@@ -646,7 +646,7 @@ namespace AldaRia
 			string strData;
 			string strChannel;
 			string strHex;
-			string strMuxTransID;
+			string strDeviceID;
 			char chrOut;
 			string strSource;
 			int i;
@@ -759,7 +759,7 @@ namespace AldaRia
 					strData = "";
 					strTransID = "";
 					strChannel = "";
-					strMuxTransID = "";
+					strDeviceID = "";
 					strHex = "";
 					strSource = m_strDeviceInput;
 					for (p = 0; p < strSource.Length; p++)
@@ -775,7 +775,7 @@ namespace AldaRia
 						}
 						if (p == 9)
 						{
-							strMuxTransID = strMuxTransID + Conversion.Int(Strings.Asc(chrOut));
+							strDeviceID = strDeviceID + Conversion.Int(Strings.Asc(chrOut));
 						}
 						// Characters 10 to 12 make up the transmitter ID, each as two hex digits;
 						// a single digit is padded with a leading 0, for example 0x0A, 0x3, 0xFF
@@ -798,7 +798,7 @@ namespace AldaRia
 						strChannel = y.ToString();
 						lsvBackup1.Items.Add(bytAddress.ToString());
 						lsvBackup1.Items[x].SubItems.Add(y.ToString());
-						lsvBackup1.Items[x].SubItems.Add(strMuxTransID.PadLeft(2, '0') + strTransID);
+						lsvBackup1.Items[x].SubItems.Add(strDeviceID.PadLeft(2, '0') + strTransID);
 						x = x + 1;
 						cPrintFile.Write(bytAddress.ToString());
 						i = 0;
@@ -817,7 +817,7 @@ namespace AldaRia
 							cPrintFile.Write(" ");
 							i = i + 1;
 						}
-						cPrintFile.WriteLine(strMuxTransID.PadLeft(2, '0') + strTransID);
+						cPrintFile.WriteLine(strDeviceID.PadLeft(2, '0') + strTransID);
 					}
 					cBackupFile.WriteLine(strData);
 				}
