@@ -642,7 +642,7 @@ namespace AldaRia
                 axMSComm1.PortOpen = false;
                 // Errors raised inside the MSComm control are dropped silently. Only other errors
                 // get a message box.
-                if ((ex).StackTrace.IndexOf("AxMSComm") == -1)
+                if (ex.StackTrace.IndexOf("AxMSComm") == -1)
                 {
                     MessageBox.Show("0x14: There was an error: " + ex.Message, "Contoso RX900 Utility");
                 }
@@ -718,7 +718,7 @@ namespace AldaRia
                     {
                         // Column 0 holds the bus address as text. Conversion.Val returns 0 for
                         // non-numeric text, and the byte cast truncates it.
-                        var bytAddress = (byte)(Conversion.Val(lsvBackup2.CheckedItems[i].SubItems[0].Text));
+                        var bytAddress = (byte)Conversion.Val(lsvBackup2.CheckedItems[i].SubItems[0].Text);
                         var strDeviceType = lsvBackup2.CheckedItems[i].SubItems[1].Text;
                         var strSerialNum = lsvBackup2.CheckedItems[i].SubItems[2].Text;
                         BackupDevices(bytAddress, m_strPartNum, strDeviceType, strSerialNum);

@@ -276,7 +276,7 @@ namespace AldaRia
                         // Return codes: 0 means no mux at this address, 1 means a mux with
                         // acceptable firmware, and 2 means a mux whose firmware version is not
                         // accepted.
-                        switch (IsWirelessDevice((byte)(i), ref strPart, ref strSerial, ref strMfg, ref strVersion))
+                        switch (IsWirelessDevice((byte)i, ref strPart, ref strSerial, ref strMfg, ref strVersion))
                         {
                             case 0:
                                 break;
@@ -445,8 +445,7 @@ namespace AldaRia
                 string[] values = rk.GetValueNames();
                 foreach (string s in values)
                 {
-                     strPortName = "";
-                    strPortName = rk.GetValue(s.ToString()).ToString();
+                    strPortName = rk.GetValue(s).ToString();
                     // Only COM1 to COM8 have menu items. Any higher port is ignored.
                     switch (strPortName)
                     {
@@ -512,7 +511,7 @@ namespace AldaRia
             {
                 bValid = false;
             }
-            return (bValid);
+            return bValid;
         }
 
         public void SetCommChecked(string strPort)
@@ -604,7 +603,7 @@ namespace AldaRia
                         lblAddMessage1.Text = "Searching for Wireless Muxes - Please Wait.  Reading Device # " + i;
                         if (i != 22)
                         {
-                            switch (IsWirelessDevice((byte)(i), ref strPart, ref strSerial, ref strMfg, ref strVersion))
+                            switch (IsWirelessDevice((byte)i, ref strPart, ref strSerial, ref strMfg, ref strVersion))
                             {
                                 case 0:
                                     break;

@@ -77,9 +77,9 @@ namespace AldaRia
 					m_strSend = m_strSend + Strings.Chr(0x16);
 					m_strSend = m_strSend + Strings.Chr(0x16);
 					BuildMessage(bytAddress);
-					BuildMessage((byte) 4);
-					BuildMessage((byte) 0x8a);
-					BuildMessage((byte) 16);
+					BuildMessage(4);
+					BuildMessage(0x8a);
+					BuildMessage(16);
 					BuildMessage(bytChannelHi);
 					BuildMessage(bytChannelLo);
 
@@ -113,32 +113,21 @@ namespace AldaRia
 
 					if (m_strDeviceInput != "")
 					{
-						//convert the Gauge's response back into readable format
+						//convert the mux's response back into readable format
 
-						char[] cDev = m_strDeviceInput.ToCharArray(0, Strings.Len(m_strDeviceInput));
-
-						foreach (char cTest in cDev)
-						{
-                            strDev += Conversion.Hex(Strings.Asc(cTest));
-                            strDev += " ";
-						}
-
-						// The hex string built just above is thrown away here and rebuilt together
-						// with the decimal string in the next loop.
-						strDev = "";
-						string field = "";
+						string strDecimals = "";
 						foreach (char cTest in m_strDeviceInput)
 						{
                             strDev += Conversion.Hex(Strings.Asc(cTest));
                             strDev += " ";
 
-							field += Conversion.Int(Strings.Asc(cTest));
-							field += " ";
+							strDecimals += Conversion.Int(Strings.Asc(cTest));
+							strDecimals += " ";
 						}
 
 						this.lsvDiagnostics.Items.Insert(0, strDev);
 
-						this.lsvDiagnostics.Items.Insert(0, field);
+						this.lsvDiagnostics.Items.Insert(0, strDecimals);
 					}
 					else
 					{
@@ -629,10 +618,8 @@ namespace AldaRia
 								switch (iField)
 								{
 									case 1:
-									// Conversion.Val reads the decimal number. A value outside 0
-									// to 255 throws OverflowException here, because Visual Basic
-									// conversions are checked, and the whole restore goes to the
-									// catch.
+									// Conversion.Val reads the decimal number. The byte cast is
+									// unchecked, so a value outside 0 to 255 does not throw.
 									bytHibyte = (byte) Conversion.Val(strValue);
 									break;
 									case 2:

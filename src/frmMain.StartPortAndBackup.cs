@@ -236,7 +236,7 @@ namespace AldaRia
                     m_bytCkSum = (short)(~(m_bytCkSum & 0xff) + 1);
                     // The negation leaves a negative short, so it is masked back to one byte
                     // before it is appended.
-                    m_bytCkSum = (short)((m_bytCkSum) & (short)0xff);
+                    m_bytCkSum = (short)(m_bytCkSum & 0xff);
                     BuildMessage((byte)m_bytCkSum);
                     m_strDeviceInput = "";
                     iSendCount = 0;
@@ -261,7 +261,7 @@ namespace AldaRia
                         // 1 or 5.
                         if (Conversion.Hex(Strings.Asc(m_strDeviceInput[0])) == "16" &&
                             Conversion.Hex(Strings.Asc(m_strDeviceInput[1])) == "16" &&
-                            ((decimal)(Conversion.Int(Strings.Asc(m_strDeviceInput[2])))) == this.nudAddress.Value &&
+                            Conversion.Int(Strings.Asc(m_strDeviceInput[2])) == this.nudAddress.Value &&
                             (Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "1" ||
                             Conversion.Hex(Strings.Asc(m_strDeviceInput[3])) == "5"))
                         {
@@ -328,7 +328,7 @@ namespace AldaRia
 					BuildMessage(m_stcDeviceInfo.bytLowBattHi);
 					BuildMessage(m_stcDeviceInfo.bytLowBattLo);
 					m_bytCkSum = (short)(~(m_bytCkSum & 0xff) + 1);
-					m_bytCkSum = (short)((m_bytCkSum) & (short)0xff);
+					m_bytCkSum = (short)(m_bytCkSum & 0xff);
 					BuildMessage((byte)m_bytCkSum);
 					m_strDeviceInput = "";
 					iSendCount = 0;
@@ -399,7 +399,7 @@ namespace AldaRia
 					BuildMessage(bytChannelHigh);
 					BuildMessage(bytChannelLow);
 					m_bytCkSum = (short)(~(m_bytCkSum & 0xff) + 1);
-					m_bytCkSum = (short)((m_bytCkSum) & (short)0xff);
+					m_bytCkSum = (short)(m_bytCkSum & 0xff);
 					BuildMessage((byte)m_bytCkSum);
 					SendMessage();
 				}
