@@ -301,10 +301,10 @@ namespace AldaRia
                 case 1:
                     // State 1 pins the wizard to the mux selection tab. Any other tab, or any
                     // change while a job runs, is sent back.
-                    if (m_bInProgress || (object)tbcClearWizard.SelectedTab != (object)tabClearSelectMux)
+                    if (m_bInProgress || tbcClearWizard.SelectedTab != tabClearSelectMux)
                     {
-                        (tbcClearWizard.TabPages[tbcClearWizard.SelectedIndex]).Hide();
-                        (tbcClearWizard.TabPages[0]).Show();
+                        tbcClearWizard.TabPages[tbcClearWizard.SelectedIndex].Hide();
+                        tbcClearWizard.TabPages[0].Show();
                         tbcClearWizard.SelectedTab = tabClearSelectMux;
                     }
                     break;
@@ -315,13 +315,13 @@ namespace AldaRia
                     if (m_bInProgress)
                     {
                         tbcClearWizard.TabPages[tbcClearWizard.SelectedIndex].Hide();
-                        (tbcClearWizard.TabPages[1]).Show();
+                        tbcClearWizard.TabPages[1].Show();
                         tbcClearWizard.SelectedTab = tabClearBackup;
                     }
-                    if ((object)tbcClearWizard.SelectedTab == (object)tabClearDevices)
+                    if (tbcClearWizard.SelectedTab == tabClearDevices)
                     {
                         tbcClearWizard.TabPages[tbcClearWizard.SelectedIndex].Hide();
-                        (tbcClearWizard.TabPages[1]).Show();
+                        tbcClearWizard.TabPages[1].Show();
                         tbcClearWizard.SelectedTab = tabClearBackup;
                     }
                     break;
@@ -331,10 +331,10 @@ namespace AldaRia
                     if (m_bInProgress && (m_bStop == false || m_bPause))
                     {
                         tbcClearWizard.TabPages[tbcClearWizard.SelectedIndex].Hide();
-                        (tbcClearWizard.TabPages[2]).Show();
+                        tbcClearWizard.TabPages[2].Show();
                         tbcClearWizard.SelectedTab = tabClearDevices;
                     }
-                    else if ((object)tbcClearWizard.SelectedTab == (object)tabClearDevices)
+                    else if (tbcClearWizard.SelectedTab == tabClearDevices)
                     {
                         lsvTransmitters.Visible = false;
                         btnClearSearch2.Visible = true;

@@ -728,7 +728,6 @@ namespace AldaRia
         {
             try
             {
-                // first check to make sure the right com port is selected
                 if (m_bInProgress == true)
                 {
                     m_bStop = true;

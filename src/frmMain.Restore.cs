@@ -476,8 +476,7 @@ namespace AldaRia
 
 		/// <summary>
 		/// The count excludes the first line, which holds the serial number, so it equals the
-		/// number of channel records. The parameter is not used; m_strRestoreFileName is read
-		/// instead. It returns 0 on error.
+		/// number of channel records. It returns 0 on error.
 		/// </summary>
 		private int GetFileSize(string strFileName)
 		{
@@ -487,7 +486,7 @@ namespace AldaRia
 
 			try
 			{
-				using (StreamReader fileReader = new StreamReader(this.m_strRestoreFileName))
+				using (StreamReader fileReader = new StreamReader(strFileName))
 				{
 					fileReader.ReadLine();
 
