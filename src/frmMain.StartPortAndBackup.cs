@@ -479,7 +479,7 @@ namespace AldaRia
                                     break;
 
                                 case 2:
-                                    // a device, not wireless
+                                    // a mux whose firmware is older than 1.35
                                     lsvBackup2.Items.Add(p.ToString());
                                     lsvBackup2.Items[iCount].SubItems.Add("Wireless Mux");
                                     lsvBackup2.Items[iCount].SubItems.Add(strSerial);
@@ -589,7 +589,7 @@ namespace AldaRia
                                     break;
 
                                 case 2:
-                                    // a device, not wireless
+                                    // a mux whose firmware is older than 1.35
                                     lsvClearMuxes.Items.Add(p.ToString());
                                     lsvClearMuxes.Items[iCount].SubItems.Add("Wireless Mux");
                                     lsvClearMuxes.Items[iCount].SubItems.Add(strSerial);
