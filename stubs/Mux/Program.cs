@@ -76,7 +76,7 @@ namespace MuxStandIn
 		}
 	}
 
-	internal static class Program
+	public static class Program
 	{
 		private static int Main(string[] args)
 		{
@@ -102,20 +102,33 @@ namespace MuxStandIn
 			using (FileStream output = new FileStream(args[1], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
 			{
 				Console.WriteLine("Mux stand-in on " + args[1] + ": " + string.Join(", ", args.Skip(2)));
-				List<byte> pending = new List<byte>();
-				byte[] chunk = new byte[512];
-				int n;
-				while ((n = input.Read(chunk, 0, chunk.Length)) > 0)
+				Serve(input, output, (address, payload) =>
 				{
-					pending.AddRange(chunk.Take(n));
-					Serve(pending, muxes, output);
-				}
+					Mux mux;
+					return muxes.TryGetValue(address, out mux) ? mux.Answer(payload) : null;
+				});
 			}
 			return 0;
 		}
 
+		/// <summary>
+		/// Answers the frames read from input until it ends. answer gets a frame's address and
+		/// payload and gives the reply payload, or null for no reply.
+		/// </summary>
+		public static void Serve(Stream input, Stream output, Func<byte, byte[], byte[]> answer)
+		{
+			List<byte> pending = new List<byte>();
+			byte[] chunk = new byte[512];
+			int n;
+			while ((n = input.Read(chunk, 0, chunk.Length)) > 0)
+			{
+				pending.AddRange(chunk.Take(n));
+				AnswerFrames(pending, answer, output);
+			}
+		}
+
 		/// <summary>Answers each whole frame in pending: 0x16 0x16 addr len payload[len] cksum.</summary>
-		private static void Serve(List<byte> pending, Dictionary<byte, Mux> muxes, Stream output)
+		private static void AnswerFrames(List<byte> pending, Func<byte, byte[], byte[]> answer, Stream output)
 		{
 			while (true)
 			{
@@ -127,9 +140,8 @@ namespace MuxStandIn
 				byte[] payload = pending.Skip(4).Take(pending[3]).ToArray();
 				int sum = pending.Skip(2).Take(3 + pending[3]).Sum(b => b);
 				pending.RemoveRange(0, 5 + pending[3]);
-				Mux mux;
-				if ((sum & 0xFF) != 0 || !muxes.TryGetValue(address, out mux)) continue;
-				byte[] reply = mux.Answer(payload);
+				if ((sum & 0xFF) != 0) continue;
+				byte[] reply = answer(address, payload);
 				if (reply == null) continue;
 				List<byte> frame = new List<byte> { 0x16, 0x16, address, (byte)reply.Length };
 				frame.AddRange(reply);

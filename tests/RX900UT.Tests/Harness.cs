@@ -53,8 +53,9 @@ namespace RX900UT.Tests
 	}
 
 	/// <summary>
-	/// A line on COM3 whose far end the test answers itself: Answer gets each frame's payload and
-	/// gives the reply payload, or null for none. Hangup closes the far end, as a pulled cable.
+	/// A line on COM3 whose far end the test answers itself, through the mux stand-in's frame
+	/// handling: Answer gets each frame's payload and gives the reply payload, or null for none.
+	/// Hangup closes the far end, as a pulled cable.
 	/// </summary>
 	public sealed class TestMux : IDisposable
 	{
@@ -67,33 +68,12 @@ namespace RX900UT.Tests
 			m_socat = MuxLine.StartLine(out dir);
 			FileStream input = new FileStream(dir + "/mux", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
 			FileStream output = new FileStream(dir + "/mux", FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
-			new Thread(() => Serve(input, output)) { IsBackground = true }.Start();
-			Environment.SetEnvironmentVariable("COM3", dir + "/program");
-		}
-
-		private void Serve(FileStream input, FileStream output)
-		{
-			List<byte> pending = new List<byte>();
-			byte[] chunk = new byte[512];
-			try
+			new Thread(() =>
 			{
-				for (int n; (n = input.Read(chunk, 0, chunk.Length)) > 0; )
-				{
-					pending.AddRange(chunk.Take(n));
-					while (pending.Count >= 4 && pending.Count >= 5 + pending[3])
-					{
-						byte address = pending[2];
-						byte[] reply = Answer(pending.Skip(4).Take(pending[3]).ToArray());
-						pending.RemoveRange(0, 5 + pending[3]);
-						if (reply == null) continue;
-						List<byte> frame = new List<byte> { 0x16, 0x16, address, (byte)reply.Length };
-						frame.AddRange(reply);
-						frame.Add((byte)(-frame.Skip(2).Sum(b => b) & 0xFF));
-						output.Write(frame.ToArray(), 0, frame.Count);
-					}
-				}
-			}
-			catch (IOException) { }
+				try { MuxStandIn.Program.Serve(input, output, (address, payload) => Answer(payload)); }
+				catch (IOException) { }
+			}) { IsBackground = true }.Start();
+			Environment.SetEnvironmentVariable("COM3", dir + "/program");
 		}
 
 		public void Hangup()
